@@ -1,0 +1,62 @@
+using ZalvoVio.model;
+using FirebirdSql.Data.FirebirdClient;
+using System;
+
+namespace ZalvoVio.dao
+{
+    public class VersaoBDDao : IDisposable
+    {
+        Cat17Context _db;
+
+        public string getSqlUpdate()
+        {
+            return @"update versao_bd set versao = @versao";
+        }
+        public string getSqlSelect()
+        {
+            return @"select v.versao from versao_bd v";
+        }
+
+        public void Update(VersaoBD obj)
+        {
+            FbCommand cmd = new FbCommand(getSqlUpdate());
+
+            cmd.Parameters.AddWithValue("@versao", obj.Versao);
+
+            _db = new Cat17Context();
+            try
+            {
+                cmd.Connection = _db.ObterConexao();
+                cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                _db.Dispose();
+            }
+        }
+
+        public VersaoBD getObjeto()
+        {
+            VersaoBD obj = null;
+            _db = new Cat17Context();
+            try
+            {
+                FbDataReader dr = _db.ExecutarComandoComRetorno(getSqlSelect());
+                if (dr.Read())
+                {
+                    obj = new VersaoBD();
+                    obj.Versao = Convert.ToInt32(dr["versao"]);
+                }
+                return obj;
+            }
+            finally
+            {
+                _db.Dispose();
+            }
+        }
+        public void Dispose()
+        {
+            _db.Dispose();
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace ZalvoVio.enumerators
+{
+    /// <summary>
+    /// Kind of tax registration number for a partner.
+    /// </summary>
+    public enum EnumTipoInscricao
+    {
+        CNPJ = 1,
+        CPF = 2
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace QualeNiaPrimeComponentes.componentes
+{
+    /// <summary>
+    /// Domain up-down that turns azure while focused and resets to white on losing focus.
+    /// </summary>
+    public class SpDomainUpDown : DomainUpDown
+    {
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            BackColor = Color.Azure;
+        }
+        protected override void OnLostFocus(EventArgs e)
+        {
+            base.OnLostFocus(e);
+            BackColor = System.Drawing.Color.White;
+        }
+    }
+}
