@@ -2,7 +2,7 @@ using ZalvoVio.abstracts;
 using ZalvoVio.dao;
 using ZalvoVio.entity;
 using ZalvoVio.model;
-using ProtecaoZenroren;
+using ClProtecaoZenroren;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -5,7 +5,7 @@ using ZalvoVio.abstracts;
 using ZalvoVio.dao;
 using ZalvoVio.entity;
 using ZalvoVio.model;
-using ProtecaoZenroren;
+using ClProtecaoZenroren;
 using FirebirdSql.Data.FirebirdClient;
 
 namespace ZalvoVio.bll

@@ -7,7 +7,7 @@ using ZalvoVio.dao;
 using ZalvoVio.entity;
 using ZalvoVio.enumerators;
 using ZalvoVio.model;
-using ProtecaoZenroren;
+using ClProtecaoZenroren;
 using FirebirdSql.Data.FirebirdClient;
 
 namespace ZalvoVio.bll

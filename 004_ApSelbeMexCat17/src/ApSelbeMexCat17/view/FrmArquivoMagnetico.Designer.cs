@@ -12,7 +12,7 @@ namespace ApSelbeMexCat17.view
         private Label label2;
         private Label lblMes;
         private Label lblAno;
-        private ClSelbeMexComponentes.componentes.SpTextBox txtArquivo;
+        private QualeNiaPrimeComponentes.componentes.SpTextBox txtArquivo;
         private Label label4;
         private Panel pnlTopo;
         private Label lblTituloForm;
@@ -52,7 +52,7 @@ namespace ApSelbeMexCat17.view
             this.dgvInformacoes = new DataGridView();
             this.tp_registro1 = new DataGridViewTextBoxColumn();
             this.total_registros1 = new DataGridViewTextBoxColumn();
-            this.txtArquivo = new ClSelbeMexComponentes.componentes.SpTextBox();
+            this.txtArquivo = new QualeNiaPrimeComponentes.componentes.SpTextBox();
             this.groupBox2.SuspendLayout();
             this.pnlTopo.SuspendLayout();
             this.panel2.SuspendLayout();

@@ -6,7 +6,7 @@ using ZalvoVio.entity;
 using ZalvoVio.dao.bll;
 using ZalvoVio.model;
 using ZalvoVio.bll;
-using ClSelbeMexComponentes.componentes;
+using QualeNiaPrimeComponentes.componentes;
 
 namespace ApSelbeMexCat17.view
 {

@@ -8,7 +8,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZalvoVio.bll;
 using ZalvoVio.view;
-using ClSelbeMexComponentes.componentes;
+using QualeNiaPrimeComponentes.componentes;
 
 namespace ApSelbeMexCat17.view
 {

@@ -9,7 +9,7 @@ using ZalvoVio.bll;
 using ZalvoVio.model;
 using ZalvoVio.entity;
 using ZalvoVio.enumerators;
-using ClSelbeMexComponentes.componentes;
+using QualeNiaPrimeComponentes.componentes;
 
 namespace ApSelbeMexCat17.view
 {
@@ -645,21 +645,21 @@ namespace ApSelbeMexCat17.view
             DataGridViewCellStyle dataGridViewCellStyle23 = new DataGridViewCellStyle();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FrmImportacaoExclusao));
             this.tabTipoImportacao = new System.Windows.Forms.TabPage();
-            this.cmbTipoImportacao = new ClSelbeMexComponentes.componentes.SpComboBox();
+            this.cmbTipoImportacao = new QualeNiaPrimeComponentes.componentes.SpComboBox();
             this.label1 = new System.Windows.Forms.Label();
             this.tabDataImportacao = new System.Windows.Forms.TabPage();
-            this.dtImportFinal = new ClSelbeMexComponentes.componentes.SpDate();
+            this.dtImportFinal = new QualeNiaPrimeComponentes.componentes.SpDate();
             this.label4 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.dtImportInicical = new ClSelbeMexComponentes.componentes.SpDate();
+            this.dtImportInicical = new QualeNiaPrimeComponentes.componentes.SpDate();
             this.tabUsuario = new System.Windows.Forms.TabPage();
-            this.cmbUsuario = new ClSelbeMexComponentes.componentes.SpComboBox();
+            this.cmbUsuario = new QualeNiaPrimeComponentes.componentes.SpComboBox();
             this.label3 = new System.Windows.Forms.Label();
             this.dgvPesquisa = new System.Windows.Forms.DataGridView();
             this.tabTipoCadastro = new System.Windows.Forms.TabPage();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.rdbImportacao = new ClSelbeMexComponentes.componentes.SpRadioButton();
-            this.rdbManual = new ClSelbeMexComponentes.componentes.SpRadioButton();
+            this.rdbImportacao = new QualeNiaPrimeComponentes.componentes.SpRadioButton();
+            this.rdbManual = new QualeNiaPrimeComponentes.componentes.SpRadioButton();
             this.id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.nrLogCadastro = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dt_importacao = new System.Windows.Forms.DataGridViewTextBoxColumn();

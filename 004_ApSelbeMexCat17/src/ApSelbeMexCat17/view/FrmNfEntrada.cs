@@ -11,7 +11,7 @@ using ZalvoVio.model;
 using ZalvoVio.bll;
 using ZalvoVio.entity;
 using ZalvoVio.abstracts;
-using ClSelbeMexComponentes.componentes;
+using QualeNiaPrimeComponentes.componentes;
 
 namespace ApSelbeMexCat17.view
 {

@@ -9,7 +9,7 @@ using ApSelbeMexCat17.Classes;
 using ZalvoVio.entity;
 using ZalvoVio.model;
 using ZalvoVio.enumerators;
-using ClSelbeMexComponentes.componentes;
+using QualeNiaPrimeComponentes.componentes;
 
 namespace ApSelbeMexCat17.view
 {

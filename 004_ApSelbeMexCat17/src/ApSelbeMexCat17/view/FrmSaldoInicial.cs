@@ -7,7 +7,7 @@ namespace ApSelbeMexCat17.view{
     using ZalvoVio.bll;
     using ZalvoVio.entity;
     using ZalvoVio.model;
-    using ClSelbeMexComponentes.componentes;
+    using QualeNiaPrimeComponentes.componentes;
 
     #endregion
 
