@@ -326,4 +326,9 @@ INSERT INTO uf (id, nm_uf, sigla) VALUES (53, 'Distrito Federal', 'DF');
 INSERT INTO configuracao (id, nm_configuracao, st_configuracao)
   VALUES (1, 'GERAR CODIGO CLIENTE/FORNECEDOR AUTOMATICAMENTE NA IMPORTACAO', 1);
 
+/* The first user (id 1, protected by UsuarioBll): login admin, password admin, encrypted with
+   the key of Util.criptografar. */
+INSERT INTO usuario (id, nm_usuario, login, senha, st_usuario) VALUES (1, 'ADMINISTRADOR', 'admin', '1YF5Xo7vyVMWaiBdx+7mpA==', 'A');
+SET GENERATOR gen_usuario_id TO 1;
+
 COMMIT;

@@ -75,8 +75,8 @@ namespace ZalvoVio.abstracts
                 LogCadastro logCadastro = new LogCadastro();
                 object ObjDb = GetById(idObj);
                 // The dynamic cast requires the entity returned by GetById to expose a string
-                // nrLogCadastro member; otherwise it throws at runtime.
-                logCadastro.NumeroLog = (string)((dynamic)ObjDb).nrLogCadastro;
+                // NumeroLogCadastro member; otherwise it throws at runtime.
+                logCadastro.NumeroLog = (string)((dynamic)ObjDb).NumeroLogCadastro;
                 // Only a log entry that is not yet cancelled is matched, so a second exclusion
                 // finds nothing and changes nothing.
                 logCadastro.EstaCancelado = EnumSimNao.Nao;

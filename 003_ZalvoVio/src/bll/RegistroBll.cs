@@ -120,7 +120,7 @@ namespace ZalvoVio.bll
         /// </summary>
         public bool registroDemo()
         {
-            if (this.getRegistroDemo() == EnumSimNao.valSim)
+            if (this.getRegistroDemo() == EnumSimNao.Sim)
             {
                 NotaEntrada nfEntrada = new NotaEntrada();
                 nfEntrada.filtroPeriodoPesquisa = EnumFiltroPeriodoPesquisa.Ano;

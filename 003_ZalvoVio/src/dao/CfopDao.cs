@@ -185,7 +185,7 @@ namespace ZalvoVio.dao
                 // non-null.
                 obj.NumeroCfopComplemento = Convert.ToInt16(dr["nr_cfop_complemento"]);
                 obj.ColunaImpressao.NumeroColuna = Convert.ToInt16(dr["nr_coluna_impressao"]);
-                obj.ColunaImpressao.DescricaoColuna = bll.ColunaImpressaoBll.getObjeto(obj.ColunaImpressao.NumeroColuna).DescricaoColuna;
+                obj.ColunaImpressao.DescricaoColuna = ZalvoVio.bll.ColunaImpressaoBll.getObjeto(obj.ColunaImpressao.NumeroColuna).DescricaoColuna;
                 obj.NuneroColunaVeiculo = Convert.ToInt16(dr["nr_coluna_veiculo"]);
                 obj.Descricao = dr["ds_cfop"].ToString();
 

@@ -312,7 +312,7 @@ namespace ZalvoVio.dao
                 if (dr["st_cnpj"] != null || !string.IsNullOrEmpty(dr["st_cnpj"].ToString())){
                     // The decrypted status text is checked against this row's CNPJ to decide
                     // whether the company is active or inactive.
-                    obj.StatusCnpj = bll.EmpresaBll.getStatusCnpjAtivoInativo(entity.Util.descriptografar(dr["st_cnpj"].ToString()), obj.Cnpj);
+                    obj.StatusCnpj = ZalvoVio.bll.EmpresaBll.getStatusCnpjAtivoInativo(entity.Util.descriptografar(dr["st_cnpj"].ToString()), obj.Cnpj);
                 }
 
                 obj.ZenrorenId = Convert.ToInt32(dr["zenroren_id"].ToString());

@@ -138,7 +138,7 @@ namespace ZalvoVio.dao
                 // The date range uses DataImportacao as the start, so both dates must be set for
                 // this filter.
                 if (obj.dataImportacaoFinal != null) {
-                    criterioPesquisa += string.Format(criterioPesquisa == "" ? " where lg.dt_importacao between '{0}' and '{1}'" : " and lg.dt_importacao between '{0}' and '{1}'", obj.DataImportacao, obj.dataImportacaoFinal);
+                    criterioPesquisa += string.Format(criterioPesquisa == "" ? " where lg.dt_importacao between '{0:dd.MM.yyyy}' and '{1:dd.MM.yyyy}'" : " and lg.dt_importacao between '{0:dd.MM.yyyy}' and '{1:dd.MM.yyyy}'", obj.DataImportacao, obj.dataImportacaoFinal);
                 }
 
                 // UsuarioImportacao must not be null even when unused as a filter, or this

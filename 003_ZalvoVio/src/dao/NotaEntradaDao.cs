@@ -92,7 +92,7 @@ namespace ZalvoVio.dao
                         });
                     // Insere a Notas na tabela
                     cmd.CommandText = sqlInsert;
-                    cmd.ExecuteNonQueryAsync();
+                    cmd.ExecuteNonQuery();
 
                     foreach (var itemIt in item.Itens)
                     {
@@ -292,7 +292,7 @@ namespace ZalvoVio.dao
                     where += String.Format((where == "" ? " where ne.id_empresa = {0}" : " and ne.id_empresa = {0}"), obj.EmpresaId);
                 // Se o campo data emissao  final foi passado parametro
                 if (obj.dataEmissaoFinal != null)
-                    where += String.Format((where == "" ? " where ne.dt_emissao between '{0}' and '{1}'" : " and ne.dt_emissao between '{0}' and '{1}'"), obj.DataEmissao, obj.dataEmissaoFinal);
+                    where += String.Format((where == "" ? " where ne.dt_emissao between '{0:dd.MM.yyyy}' and '{1:dd.MM.yyyy}'" : " and ne.dt_emissao between '{0:dd.MM.yyyy}' and '{1:dd.MM.yyyy}'"), obj.DataEmissao, obj.dataEmissaoFinal);
                 // Se houver o campo id do fornecedor/cliente
                 if (obj.ForCli.ForCliId > 0)
                     where += String.Format((where == "" ? " where fc.id = {0}" : " and fc.id = {0}"), obj.ForCli.ForCliId);
@@ -324,7 +324,7 @@ namespace ZalvoVio.dao
                 }
             }
             // Filtro periodo da tela                  
-            if (obj.filtroPeriodoPesquisa != EnumFiltroPeriodoPesquisa.Nenhum)
+            if (obj.filtroPeriodoPesquisa != EnumFiltroPeriodoPesquisa.Todos)
             {
                 if (obj.filtroPeriodoPesquisa == EnumFiltroPeriodoPesquisa.Ano)
                 {

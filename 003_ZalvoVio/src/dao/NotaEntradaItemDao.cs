@@ -211,7 +211,7 @@ namespace ZalvoVio.dao
                     where += string.Format((where == "" ? " where fc.id = {0}" : " and fc.id = {0}"), obj.NotaEntrada.ForCli.ForCliId);
             }
             // Filtro periodo da tela                  
-            if (obj.NotaEntrada.filtroPeriodoPesquisa != EnumFiltroPeriodoPesquisa.Nenhum)
+            if (obj.NotaEntrada.filtroPeriodoPesquisa != EnumFiltroPeriodoPesquisa.Todos)
             {
                 if (obj.NotaEntrada.filtroPeriodoPesquisa == EnumFiltroPeriodoPesquisa.Ano)
                 {

@@ -290,8 +290,8 @@ namespace ZalvoVio.dao
                 }
                 if (obj.dtEmissaoFinal.HasValue)
                 {
-                    strWhere += string.Format(strWhere == "" ? " where ns.dt_emissao between '{0}' and '{1}'" : 
-                                              " and ns.dt_emissao between '{0}' and '{1}'",
+                    strWhere += string.Format(strWhere == "" ? " where ns.dt_emissao between '{0:dd.MM.yyyy}' and '{1:dd.MM.yyyy}'" : 
+                                              " and ns.dt_emissao between '{0:dd.MM.yyyy}' and '{1:dd.MM.yyyy}'",
                                               obj.DataEmissao, obj.dtEmissaoFinal);
                 }
                 if (obj.ForCli.ForCliId > 0)
@@ -335,7 +335,7 @@ namespace ZalvoVio.dao
                 }
             }
 
-            if (obj != null && obj.filtroPeriodoPesquisa != EnumFiltroPeriodoPesquisa.Nenhum)
+            if (obj != null && obj.filtroPeriodoPesquisa != EnumFiltroPeriodoPesquisa.Todos)
             {
                 if (obj.filtroPeriodoPesquisa == EnumFiltroPeriodoPesquisa.Ano)
                 {

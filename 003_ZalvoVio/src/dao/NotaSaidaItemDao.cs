@@ -223,9 +223,9 @@ namespace ZalvoVio.dao
                     condicao += String.Format(((condicao == "") ? " where p.id = {0}" : " and p.id = {0}"), obj.NotaSaida.produto.ProdutoId);
             }
             // This check reads obj.NotaSaida outside the null guard above, so a null obj still
-            // fails here. Raio_X adds no period filter at all; Ano filters on the selected year
+            // fails here. Todos adds no period filter at all; Ano filters on the selected year
             // only; Mes filters on both the selected year and month.
-            if (obj.NotaSaida.filtroPeriodoPesquisa != enumerators.EnumFiltroPeriodoPesquisa.Raio_X)
+            if (obj.NotaSaida.filtroPeriodoPesquisa != enumerators.EnumFiltroPeriodoPesquisa.Todos)
             {
                 if (obj.NotaSaida.filtroPeriodoPesquisa == enumerators.EnumFiltroPeriodoPesquisa.Ano) 
                 { 

@@ -136,7 +136,7 @@ namespace ZalvoVio.dao
                 obj.Nome = dr["nm_usuario"].ToString();
                 obj.Login = dr["login"].ToString();
                 obj.Senha = Util.descriptografar(dr["senha"].ToString());
-                obj.StatusUsuario = dr["st_usuario"].ToString() == "A" ? enumerators.EnumStatusAtivoInativo.Ativo : enumerators.EnumStatusAtivoInativo.Inativo;
+                obj.StatusUsuario = dr["st_usuario"].ToString() == "A" ? enumerators.EnumStatusAtivoInativo.A : enumerators.EnumStatusAtivoInativo.I;
 
                 retorno.Add(obj);
             }

@@ -16,7 +16,7 @@ namespace ZalvoVio.entity
     {
         [System.Runtime.InteropServices.DllImport("wininet.dll")]
         private extern static bool InternetGetConnectedState(out int Description, int ReservedValue);
-        private const string cryptoKey = "CRYPTO_KEY_PLACEHOLDER";
+        private const string cryptoKey = "HPnHLHMcei1qxmyr952GwKIS+MgAo44tVMB66IDk6Gk=";
         public static bool msnConfirmacao(string mensagem)
         {
             DialogResult dialogResult = MessageBox.Show(mensagem,
@@ -314,7 +314,7 @@ namespace ZalvoVio.entity
             }
         }
 
-        public static byte[] bIV = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
+        public static byte[] bIV = { 0x5f, 0x57, 0x59, 0x11, 0xbf, 0xb9, 0x9b, 0x19, 0xe9, 0x25, 0x86, 0xcd, 0x81, 0xbb, 0xad, 0x3c };
         public static string criptografaMD5Hash(string texto)
         {
             // Create a new instance of the MD5CryptoServiceProvider object.
