@@ -70,7 +70,7 @@ namespace ZalvoVio.bll
                     RetornaInconsistencia.mensagem = "CÓDIGO" + Util.msnConsistenciaCampoBranco;
                     RetornaInconsistencia.nomeControl = "cd_produto";
                 }
-                else if (string.IsNullOrEmpty(obj.Codigo))
+                else if (string.IsNullOrEmpty(obj.Descricao))
                 {
                     RetornaInconsistencia.retorno = false;
                     RetornaInconsistencia.mensagem = "DESCRIÇÃO PRODUTO" + Util.msnConsistenciaCampoBranco;
@@ -122,7 +122,7 @@ namespace ZalvoVio.bll
                     RetornaInconsistencia.mensagem = "CÓDIGO" + Util.msnConsistenciaCampoBranco;
                     RetornaInconsistencia.nomeControl = "cd_produto";
                 }
-                else if (string.IsNullOrEmpty(obj.Codigo))
+                else if (string.IsNullOrEmpty(obj.Descricao))
                 {
                     RetornaInconsistencia.retorno = false;
                     RetornaInconsistencia.mensagem = "DESCRIÇÃO PRODUTO" + Util.msnConsistenciaCampoBranco;

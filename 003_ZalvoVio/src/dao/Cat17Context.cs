@@ -115,11 +115,11 @@ namespace ZalvoVio.dao
         }
 
         /// <summary>
-        /// Empty body: disposing the context neither closes nor disposes the FbConnection opened in
-        /// the constructor.
+        /// Closes the FbConnection opened in the constructor, which returns it to the pool.
         /// </summary>
         public void Dispose()
         {
+            conn.Dispose();
         }
 
     }
