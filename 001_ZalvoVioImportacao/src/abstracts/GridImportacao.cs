@@ -15,7 +15,7 @@ namespace ZalvoVioImportacao.abstracts
         /// </summary>
         /// <param name="grid"></param>
         /// <param name="tpGrid"></param>
-        public abstract void motagrid(DataGridView grid, EnumTipoGrid tpGrid = EnumTipoGrid.gridDeImportacao);
+        public abstract void motagrid(DataGridView grid, EnumTipoGrid tpGrid = EnumTipoGrid.Correto);
        
 
         /// <summary>

@@ -170,7 +170,7 @@ namespace ZalvoVioImportacao.arquivo
                                     if (string.IsNullOrEmpty(forCliImportacao.inscEstadual))
                                         forCliImportacao.inscEstadual = "ISENTO";
 
-                                    forCliImportacao.tpInscricao = ((int)EnumTipoInscricao.cnpjCpf).ToString();
+                                    forCliImportacao.tpInscricao = ((int)EnumTipoInscricao.CNPJ).ToString();
                                 }
 
                             }
@@ -201,7 +201,7 @@ namespace ZalvoVioImportacao.arquivo
                                             if (string.IsNullOrEmpty(forCliImportacao.inscEstadual))
                                                 forCliImportacao.inscEstadual = "ISENTO";
 
-                                            forCliImportacao.tpInscricao = ((int)EnumTipoInscricao.cnpjCpf).ToString();
+                                            forCliImportacao.tpInscricao = ((int)EnumTipoInscricao.CNPJ).ToString();
                                         }
                                     }
                                 }
@@ -218,12 +218,12 @@ namespace ZalvoVioImportacao.arquivo
                                 {
                                     // A type-"rg" row with a zero tax number is counted as correct
                                     // but not imported, not as an error.
-                                    if (forCliImportacao.tpInscricao == ((int)EnumTipoInscricao.cnpjCpf).ToString())
+                                    if (forCliImportacao.tpInscricao == ((int)EnumTipoInscricao.CNPJ).ToString())
                                     {
                                         cnpjCpfcorreto = false;
                                         forCliImportacao.mensagemErro += "CNPJ inválido, ";
                                     }
-                                    else if (forCliImportacao.tpInscricao == ((int)EnumTipoInscricao.rg).ToString())
+                                    else if (forCliImportacao.tpInscricao == ((int)EnumTipoInscricao.CPF).ToString())
                                     {
                                         cnpjCpfcorreto = false;
                                         forCliImportacao.mensagemErro += "Cliente já cadastrado para esse estado(UF), ";
@@ -233,7 +233,7 @@ namespace ZalvoVioImportacao.arquivo
                         }
                         else if (!string.IsNullOrEmpty(forCliImportacao.tpInscricao))
                         {
-                            if (forCliImportacao.tpInscricao == ((int)EnumTipoInscricao.rg).ToString())
+                            if (forCliImportacao.tpInscricao == ((int)EnumTipoInscricao.CPF).ToString())
                             {
                                 cnpjCpfcorreto = false;
                                 forCliImportacao.mensagemErro += "Cliente já cadastrado, ";
@@ -318,7 +318,7 @@ namespace ZalvoVioImportacao.arquivo
 
                         // Throws if the type is not numeric, such as a letter read from the file,
                         // and the import stops.
-                        forCli.TipoInscricao = int.Parse(forCliImportacao.tpInscricao) == (int)EnumTipoInscricao.cnpjCpf ? EnumTipoInscricao.cnpjCpf : EnumTipoInscricao.rg;
+                        forCli.TipoInscricao = int.Parse(forCliImportacao.tpInscricao) == (int)EnumTipoInscricao.CNPJ ? EnumTipoInscricao.CNPJ : EnumTipoInscricao.CPF;
                         forCli.InscricaoEstadual = forCliImportacao.inscEstadual;
 
                         forCli.NumeroLogCadastro = getLogCadastro();

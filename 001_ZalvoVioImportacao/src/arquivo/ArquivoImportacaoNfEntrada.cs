@@ -45,12 +45,12 @@ namespace ZalvoVioImportacao.arquivo
 
                 NfEntradaBll nfEntradaBll = new NfEntradaBll();
                 NotaEntrada nf = new NotaEntrada();
-                nf.filtroPeriodoPesquisa = ZalvoVio.enumerators.EnumFiltroPeriodoPesquisa.RetornarPeriodoSelecionado;
+                nf.filtroPeriodoPesquisa = ZalvoVio.enumerators.EnumFiltroPeriodoPesquisa.Mes;
                 lstNfEntraJaInclusoBD = nfEntradaBll.Get(nf);
 
                 NfEntradaItensBll nfEntradaItensBll = new NfEntradaItensBll();
                 NotaEntradaItem nfi = new NotaEntradaItem();
-                nfi.NotaEntrada.filtroPeriodoPesquisa = ZalvoVio.enumerators.EnumFiltroPeriodoPesquisa.RetornarPeriodoSelecionado;
+                nfi.NotaEntrada.filtroPeriodoPesquisa = ZalvoVio.enumerators.EnumFiltroPeriodoPesquisa.Mes;
                 lstNfEntradaItensJaInclusoBD = nfEntradaItensBll.getListObjeto(nfi);
             }
             catch (Exception ex)
@@ -61,7 +61,7 @@ namespace ZalvoVioImportacao.arquivo
 
         public override void ler(string nmArquivo)
         {
-            _arquivoFoiVerificado = ZalvoVio.enumerators.EnumSimNao.Nao;
+            _arquivoFoiVerificado = ZalvoVio.enumerators.EnumSimNao.Sim;
             _nomeArquivo = nmArquivo;
             preencheListas();
             string lerArquivo = string.Empty;
@@ -262,7 +262,7 @@ namespace ZalvoVioImportacao.arquivo
 
                         nfAchadaNoBDParaIncluirApenasItem = false;
 
-                        nfEntrada.Update = ZalvoVio.enumerators.EnumUpdate.Incluir;
+                        nfEntrada.Update = ZalvoVio.enumerators.EnumUpdate.Incluindo;
 
                         // Duplicate detection uses the decimal Numero and Serie, so "0012" in the
                         // file matches 12 in the database; a match switches the invoice to Alterar
@@ -276,7 +276,7 @@ namespace ZalvoVioImportacao.arquivo
                             nfEntradaItens.NotaEntrada.NfEntradaId = nfEntradaId;
 
                             nfAchadaNoBDParaIncluirApenasItem = true;
-                            nfEntrada.Update = ZalvoVio.enumerators.EnumUpdate.Alterar;
+                            nfEntrada.Update = ZalvoVio.enumerators.EnumUpdate.Alterando;
                         }
 
                         // Header-level validity is kept in arquivoCorreto so every following line
@@ -506,7 +506,7 @@ namespace ZalvoVioImportacao.arquivo
                         // An invoice closes as correct when at least one line was accepted and
                         // either the last line passed or it already exists in the database;
                         // otherwise the whole invoice goes to listaIncorreta.
-                        if ((entrou || nfEntrada.Update == ZalvoVio.enumerators.EnumUpdate.Alterar) &&
+                        if ((entrou || nfEntrada.Update == ZalvoVio.enumerators.EnumUpdate.Alterando) &&
                                 nfEntrada.Itens.Count > 0)
                             listaCorreta.Add(nfEntrada);
 
@@ -530,7 +530,7 @@ namespace ZalvoVioImportacao.arquivo
             _qtdRegIncorretos = listaIncorretaImportacao.Count;
 
             _qtdRegIncorretosMaisImporta = listaIncorreta.Count;
-            _arquivoFoiVerificado = ZalvoVio.enumerators.EnumSimNao.Sim;
+            _arquivoFoiVerificado = ZalvoVio.enumerators.EnumSimNao.Nao;
         }
     }
 }

@@ -64,11 +64,11 @@ namespace ZalvoVioImportacao.arquivo
 				this.lsReducaoZsJaInclusoBD = reducaoZBll.Get(null);
 				NfSaidaBll nfSaidaBll = new NfSaidaBll();
 				NotaSaida notaSaida = new NotaSaida();
-				notaSaida.filtroPeriodoPesquisa = EnumFiltroPeriodoPesquisa.MesAno;
+				notaSaida.filtroPeriodoPesquisa = EnumFiltroPeriodoPesquisa.Mes;
 				this.lstNfSaidaJaInclusoBD = nfSaidaBll.Get(notaSaida);
 				NfSaidaItensBll nfSaidaItensBll = new NfSaidaItensBll();
 				NotaSaidaItem notaSaidaItem = new NotaSaidaItem();
-				notaSaidaItem.NotaSaida.filtroPeriodoPesquisa = EnumFiltroPeriodoPesquisa.MesAno;
+				notaSaidaItem.NotaSaida.filtroPeriodoPesquisa = EnumFiltroPeriodoPesquisa.Mes;
 				this.lstNfSaidaItensJaInclusoBD = nfSaidaItensBll.getListObjeto(notaSaidaItem);
 			}
 			catch (Exception ex)
@@ -285,7 +285,7 @@ namespace ZalvoVioImportacao.arquivo
 							this.nfSaida.Serie = valor;
 						}
 						notaJaExiste = false;
-						this.nfSaida.Update = EnumUpdate.Inserir;
+						this.nfSaida.Update = EnumUpdate.Incluindo;
 						// A duplicate requires the same series, number, customer CNPJ and company.
 						// A match switches the invoice to update mode and keeps its id for the
 						// item checks.
@@ -294,7 +294,7 @@ namespace ZalvoVioImportacao.arquivo
 							idNf = this.lstNfSaidaJaInclusoBD.Find((NotaSaida x) => x.Serie == this.nfSaida.Serie && x.NumeroNota == this.nfSaida.NumeroNota && x.ForCli.Cnpj.Equals(this.nfSaidaImportacao.cnpjForCli) && x.EmpresaId == PeriodoSelecionado.EmpresaId).NotaSaidaId;
 							this.nfSaidaItens.NotaSaida.NotaSaidaId = idNf;
 							notaJaExiste = true;
-							this.nfSaida.Update = EnumUpdate.Alterar;
+							this.nfSaida.Update = EnumUpdate.Alterando;
 						}
 						// This is the invoice-level result (date, period, customer, number) that
 						// each of the invoice's lines starts from.
@@ -314,7 +314,7 @@ namespace ZalvoVioImportacao.arquivo
 							// "CNPJ inválido, UF inválida, " becomes "CNPJ inválido, UF inválida".
 							erroNota = erroNota.Substring(0, erroNota.Length - 2);
 						}
-						if (this.especie == EnumEspecie.Cupom)
+						if (this.especie == EnumEspecie.ECF)
 						{
 							ReducaoZ reducaoZ = this.lsReducaoZsJaInclusoBD.Find((ReducaoZ x) => x.NumeroContadorReducaoZ == this.nfSaida.ReducaoZ.NumeroContadorReducaoZ);
 							if (reducaoZ == null)
@@ -473,7 +473,7 @@ namespace ZalvoVioImportacao.arquivo
 						// An existing invoice in update mode goes to the correct list even if
 						// invalid, as long as at least one item was accepted. An invoice without
 						// accepted items is always listed as incorrect.
-						if (notaValida || this.nfSaida.Update == EnumUpdate.Alterar)
+						if (notaValida || this.nfSaida.Update == EnumUpdate.Alterando)
 						{
 							if (this.nfSaida.Itens.Count > 0)
 							{
@@ -505,7 +505,7 @@ namespace ZalvoVioImportacao.arquivo
 			this._qtdRegCorretos = this.listaCorretaImportacao.Count;
 			this._qtdRegIncorretos = this.listaIncorretaImportacao.Count;
 			this._qtdRegIncorretosMaisImporta = this.listaIncorreta.Count;
-			this._arquivoFoiVerificado = EnumSimNao.Não;
+			this._arquivoFoiVerificado = EnumSimNao.Nao;
 		}
 	}
 }

@@ -227,6 +227,7 @@ namespace ZalvoVioImportacao.arquivo
             _qtdRegVerificados = listaCorreta.Count + listaIncorreta.Count;
             _qtdRegCorretos = listaCorreta.Count;
             _qtdRegIncorretos = listaIncorreta.Count;
+            _arquivoFoiVerificado = ZalvoVio.enumerators.EnumSimNao.Nao;
         }
     }
 }

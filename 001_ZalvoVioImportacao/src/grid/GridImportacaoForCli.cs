@@ -11,7 +11,7 @@ namespace ZalvoVioImportacao.grid
     /// </summary>
     public class GridImportacaoForCli : GridImportacao
     {
-        public override void motagrid(DataGridView grid, EnumTipoGrid tpGrid = EnumTipoGrid.TP_GRID_SEM_ERRO)
+        public override void motagrid(DataGridView grid, EnumTipoGrid tpGrid = EnumTipoGrid.Correto)
         {
             // Sizing is fixed whichever mode is chosen, so the widths below are what the user
             // actually sees.
@@ -139,7 +139,7 @@ namespace ZalvoVioImportacao.grid
 
             // Only the with-errors mode adds this column. Each row then needs one more cell value,
             // in last position.
-            if (tpGrid == ZalvoVio.enumerators.EnumTipoGrid.TP_GRID_COM_ERRO)
+            if (tpGrid == ZalvoVio.enumerators.EnumTipoGrid.Incorreto)
             {
                 textBoxColumn = new DataGridViewTextBoxColumn();
                 textBoxColumn.HeaderText = "ERROS";

@@ -18,7 +18,7 @@ namespace ZalvoVioImportacao.grid
             dataGridViewCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
         }
 
-        public override void motagrid(DataGridView grid, ZalvoVio.enumerators.EnumTipoGrid tpGrid = ZalvoVio.enumerators.EnumTipoGrid.TP_GRID_SEM_ERRO)
+        public override void motagrid(DataGridView grid, ZalvoVio.enumerators.EnumTipoGrid tpGrid = ZalvoVio.enumerators.EnumTipoGrid.Correto)
         {
             // Fixed sizing keeps the 1000-pixel error column wide, so the grid scrolls sideways.
             grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
@@ -103,7 +103,7 @@ namespace ZalvoVioImportacao.grid
 
             // The error column comes last, so every column index before it is the same in both
             // modes.
-            if (tpGrid == ZalvoVio.enumerators.EnumTipoGrid.TP_GRID_COM_ERRO)
+            if (tpGrid == ZalvoVio.enumerators.EnumTipoGrid.Incorreto)
             {
                 textBoxColum = new DataGridViewTextBoxColumn();
                 textBoxColum.HeaderText = "ERROS";

@@ -21,7 +21,7 @@ namespace ZalvoVioImportacao.grid
         /// Columns are cleared and rebuilt on every call, so calling it twice leaves no duplicate
         /// columns.
         /// </summary>
-        public override void motagrid(DataGridView grid, ZalvoVio.enumerators.EnumTipoGrid tpGrid = ZalvoVio.enumerators.EnumTipoGrid.TP_GRID_SEM_ERRO)
+        public override void motagrid(DataGridView grid, ZalvoVio.enumerators.EnumTipoGrid tpGrid = ZalvoVio.enumerators.EnumTipoGrid.Correto)
         {
             // Column sizes stay fixed, so the wide "erros" column keeps its 1000-pixel width and
             // the grid scrolls sideways.
@@ -113,7 +113,7 @@ namespace ZalvoVioImportacao.grid
 
             // The error column is added last and only in the with-errors mode, so the other column
             // positions stay the same in both modes.
-            if (tpGrid == ZalvoVio.enumerators.EnumTipoGrid.TP_GRID_COM_ERRO)
+            if (tpGrid == ZalvoVio.enumerators.EnumTipoGrid.Incorreto)
             {
                 textBoxColumn = new DataGridViewTextBoxColumn();
                 textBoxColumn.HeaderText = "ERROS";

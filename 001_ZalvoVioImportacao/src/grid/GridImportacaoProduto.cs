@@ -14,11 +14,11 @@ namespace ZalvoVioImportacao.grid
             dataGridViewCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
         }
 
-        public override void motagrid(DataGridView grid, ZalvoVio.enumerators.EnumTipoGrid tpGrid = ZalvoVio.enumerators.EnumTipoGrid.TP_GRID_SEM_ERRO)
+        public override void motagrid(DataGridView grid, ZalvoVio.enumerators.EnumTipoGrid tpGrid = ZalvoVio.enumerators.EnumTipoGrid.Correto)
         {
             // Fill mode is set only in the without-errors mode, so columns stretch to the grid
             // width there. In the with-errors mode the earlier sizing is kept.
-            if (tpGrid == ZalvoVio.enumerators.EnumTipoGrid.TP_GRID_SEM_ERRO)
+            if (tpGrid == ZalvoVio.enumerators.EnumTipoGrid.Correto)
             {
                 grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
                 grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -87,7 +87,7 @@ namespace ZalvoVioImportacao.grid
 
             // The error column's weight of 1000 outweighs all the other columns combined when the
             // grid fills its width.
-            if (tpGrid == ZalvoVio.enumerators.EnumTipoGrid.TP_GRID_COM_ERRO)
+            if (tpGrid == ZalvoVio.enumerators.EnumTipoGrid.Incorreto)
             {
                 textBoxColumn = new DataGridViewTextBoxColumn();
                 textBoxColumn.HeaderText = "ERROS";

@@ -14,11 +14,11 @@ namespace ZalvoVioImportacao.grid
         {
             dataGridViewCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
         }
-        public override void motagrid(DataGridView grid, ZalvoVio.enumerators.EnumTipoGrid tpGrid = ZalvoVio.enumerators.EnumTipoGrid.TP_GRID_SEM_ERRO)
+        public override void motagrid(DataGridView grid, ZalvoVio.enumerators.EnumTipoGrid tpGrid = ZalvoVio.enumerators.EnumTipoGrid.Correto)
         {
             // Fill mode is set only in the without-errors mode. In the with-errors mode the grid
             // keeps whatever sizing mode it had before.
-            if (tpGrid == ZalvoVio.enumerators.EnumTipoGrid.TP_GRID_SEM_ERRO)
+            if (tpGrid == ZalvoVio.enumerators.EnumTipoGrid.Correto)
             {
                 grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
                 grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -73,7 +73,7 @@ namespace ZalvoVioImportacao.grid
 
             // With Fill mode, a FillWeight of 1000 makes this column take most of the width; with
             // fixed sizing, Width applies instead.
-            if (tpGrid == ZalvoVio.enumerators.EnumTipoGrid.TP_GRID_COM_ERRO)
+            if (tpGrid == ZalvoVio.enumerators.EnumTipoGrid.Incorreto)
             {
                 textBoxColumn = new DataGridViewTextBoxColumn();
                 textBoxColumn.HeaderText = "ERROS";

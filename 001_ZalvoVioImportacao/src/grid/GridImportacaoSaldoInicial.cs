@@ -28,11 +28,11 @@ namespace ZalvoVioImportacao.grid
         /// Print and non-default layouts keep fixed widths with no header resize; only the default
         /// type fills the width and auto-sizes headers.
         /// </summary>
-        public override void motagrid(DataGridView grid, ZalvoVio.enumerators.EnumTipoGrid tpGrid = ZalvoVio.enumerators.EnumTipoGrid.padrao)
+        public override void motagrid(DataGridView grid, ZalvoVio.enumerators.EnumTipoGrid tpGrid = ZalvoVio.enumerators.EnumTipoGrid.Correto)
         {
             grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            if (tpGrid == ZalvoVio.enumerators.EnumTipoGrid.padrao)
+            if (tpGrid == ZalvoVio.enumerators.EnumTipoGrid.Correto)
             {
                 grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
                 grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -96,7 +96,7 @@ namespace ZalvoVioImportacao.grid
             grid.Columns.Add(col1);            
 
             // Se for gerar o grid pra impressão então cria coluna com erro
-            if (tpGrid == ZalvoVio.enumerators.EnumTipoGrid.impressao)
+            if (tpGrid == ZalvoVio.enumerators.EnumTipoGrid.Incorreto)
             {
                 // The error column is added last and only for printing, so the on-screen grid
                 // never shows it.

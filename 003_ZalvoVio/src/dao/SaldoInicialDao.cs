@@ -39,7 +39,14 @@ namespace ZalvoVio.dao
 
         public void InsertMassa(List<SaldoInicial> lstObj)
         {
-            int idObj = 0;
+            // The ids go on from the generator's current value, which is set to the last one below.
+            int idObj;
+            using (Cat17Context db = new Cat17Context())
+            using (FbDataReader dr = db.ExecutarComandoComRetorno("SELECT GEN_ID(GEN_SALDO_INICIAL_ID, 0) FROM RDB$DATABASE"))
+            {
+                dr.Read();
+                idObj = Convert.ToInt32(dr[0]);
+            }
             string sqlInsert = "insert into saldo_inicial (id, dt_saldo, qtd_produto, vl_Base_icms, vl_base_op_propria, nr_log_cadastro, id_empresa, id_produto ) values (@id, @dt_saldo, @qtd_produto, @vl_Base_icms, @vl_base_op_propria, @nr_log_cadastro, @id_empresa, @id_produto)";
             FbCommand cmd = new FbCommand();
 
