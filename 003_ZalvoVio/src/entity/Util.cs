@@ -53,7 +53,7 @@ namespace ZalvoVio.entity
         }
 
         static FrmAguardando frmAguardando = null;
-        public static void msnAguardando(Form formularioChamador, string mensagem)
+        public static void msnAguardando(Form formularioChamador, string mensagem = "")
         {
             frmAguardando = new FrmAguardando(mensagem);
             frmAguardando.Show(formularioChamador);

@@ -74,7 +74,7 @@ namespace ApSelbeMexCat17.view
         private void preencherTela()
         {
             // Ano of zero means no period was chosen yet, so the designer default year is kept.
-            // The year must lie between 2008 and 2020 or NumericUpDown throws
+            // The year must lie between 2008 and 2100 or NumericUpDown throws
             // ArgumentOutOfRangeException.
             if (PeriodoSelecionado.Ano > 0)
             {
@@ -109,12 +109,12 @@ namespace ApSelbeMexCat17.view
                             if (rdbIndividual.Checked)
                             {
                                 //CALCULA APENAS O PRODUTO SELECIONADO
-                                saldoFinallBll.insertMassa(CalculoProdutoBll.getListSaldoFinal(produtoSelecionado.ProdutoId));
+                                new CalculoProdutoBll().calculaProduto(produtoSelecionado.ProdutoId);
                             }
                             else
                             {
                                 //CALCULA TODOS OS PRODUTOS
-                                saldoFinallBll.insertMassa(CalculoProdutoBll.getListSaldoFinal(0));
+                                new CalculoProdutoBll().calculaProduto(0);
                             }
                         }
                         catch (Exception ex)
@@ -392,7 +392,7 @@ namespace ApSelbeMexCat17.view
             // nudAno
             // 
             this.nudAno.Location = new Point(143, 50);
-            this.nudAno.Maximum = new decimal(new int[] { 2020, 0, 0, 0 });
+            this.nudAno.Maximum = new decimal(new int[] { 2100, 0, 0, 0 });
             this.nudAno.Minimum = new decimal(new int[] { 2008, 0, 0, 0 });
             this.nudAno.Name = "nudAno";
             this.nudAno.Size = new Size(77, 24);

@@ -123,14 +123,14 @@ namespace ApSelbeMexCat17.view
         /// </summary>
         private void verTipoInscricao(EnumTipoInscricao enumTipoInscricao)
         {
-            if (enumTipoInscricao == EnumTipoInscricao.FISICA)
+            if (enumTipoInscricao == EnumTipoInscricao.CPF)
             {
                 rdbFisica.Checked = true;
                 txtCnpj.Enabled = false;
                 txtInscEstadual.Enabled = false;
                 btnReceita.Enabled = false;
             }
-            else if (enumTipoInscricao == EnumTipoInscricao.JURIDICA)
+            else if (enumTipoInscricao == EnumTipoInscricao.CNPJ)
             {
                 rdbJuridica.Checked = true;
                 txtCnpj.Enabled = true;
@@ -202,7 +202,7 @@ namespace ApSelbeMexCat17.view
                 forCli.ContatoTelefonico.Fax = txtFax.Text;
                 forCli.ContatoTelefonico.Celular = txtCelular.Text;
                 forCli.Email = txtEmail.Text;
-                forCli.TipoInscricao = rdbFisica.Checked ? EnumTipoInscricao.FISICA : EnumTipoInscricao.JURIDICA;
+                forCli.TipoInscricao = rdbFisica.Checked ? EnumTipoInscricao.CPF : EnumTipoInscricao.CNPJ;
 
                 forCliBll.Salvar(forCli);
                 // Validation failures are reported through RetornaInconsistencia, not by an

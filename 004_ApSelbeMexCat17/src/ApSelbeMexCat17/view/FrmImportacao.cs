@@ -116,45 +116,45 @@ namespace ApSelbeMexCat17.view
             if (ZalvoVio.enumerators.EnumTipoImportacao.Produto == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
             {
                 ZalvoVioImportacao.grid.GridImportacaoProduto grid = new ZalvoVioImportacao.grid.GridImportacaoProduto();
-                grid.motagrid(this.dgvCorretos, ZalvoVio.enumerators.EnumTipoGrid.Corretos);
-                grid.motagrid(this.dgvIncorretos, ZalvoVio.enumerators.EnumTipoGrid.Incorretos);
+                grid.motagrid(this.dgvCorretos, ZalvoVio.enumerators.EnumTipoGrid.Correto);
+                grid.motagrid(this.dgvIncorretos, ZalvoVio.enumerators.EnumTipoGrid.Incorreto);
                 // Each type rebuilds both grids' columns for its own layout and clears the
                 // previous summary.
                 this.limparResultadosVerificacao();
             }
-            else if (ZalvoVio.enumerators.EnumTipoImportacao.ForCli == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
+            else if (ZalvoVio.enumerators.EnumTipoImportacao.Cliente_Fornecedor == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
             {
                 ZalvoVioImportacao.grid.GridImportacaoForCli grid = new ZalvoVioImportacao.grid.GridImportacaoForCli();
-                grid.motagrid(this.dgvCorretos, ZalvoVio.enumerators.EnumTipoGrid.Corretos);
-                grid.motagrid(this.dgvIncorretos, ZalvoVio.enumerators.EnumTipoGrid.Incorretos);
+                grid.motagrid(this.dgvCorretos, ZalvoVio.enumerators.EnumTipoGrid.Correto);
+                grid.motagrid(this.dgvIncorretos, ZalvoVio.enumerators.EnumTipoGrid.Incorreto);
                 this.limparResultadosVerificacao();
             }
-            else if (ZalvoVio.enumerators.EnumTipoImportacao.SaldoInicial == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
+            else if (ZalvoVio.enumerators.EnumTipoImportacao.Saldo_Inicial == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
             {
                 ZalvoVioImportacao.grid.GridImportacaoSaldoInicial grid = new ZalvoVioImportacao.grid.GridImportacaoSaldoInicial();
-                grid.motagrid(this.dgvCorretos, ZalvoVio.enumerators.EnumTipoGrid.Corretos);
-                grid.motagrid(this.dgvIncorretos, ZalvoVio.enumerators.EnumTipoGrid.Incorretos);
+                grid.motagrid(this.dgvCorretos, ZalvoVio.enumerators.EnumTipoGrid.Correto);
+                grid.motagrid(this.dgvIncorretos, ZalvoVio.enumerators.EnumTipoGrid.Incorreto);
                 this.limparResultadosVerificacao();
             }
-            else if (ZalvoVio.enumerators.EnumTipoImportacao.NfEntrada == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
+            else if (ZalvoVio.enumerators.EnumTipoImportacao.NF_Entrada == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
             {
                 ZalvoVioImportacao.grid.GridImportacaoNfEntrada grid = new ZalvoVioImportacao.grid.GridImportacaoNfEntrada();
-                grid.motagrid(this.dgvCorretos, ZalvoVio.enumerators.EnumTipoGrid.Corretos);
-                grid.motagrid(this.dgvIncorretos, ZalvoVio.enumerators.EnumTipoGrid.Incorretos);
+                grid.motagrid(this.dgvCorretos, ZalvoVio.enumerators.EnumTipoGrid.Correto);
+                grid.motagrid(this.dgvIncorretos, ZalvoVio.enumerators.EnumTipoGrid.Incorreto);
                 this.limparResultadosVerificacao();
             }
-            else if (ZalvoVio.enumerators.EnumTipoImportacao.NfSaida == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
+            else if (ZalvoVio.enumerators.EnumTipoImportacao.NF_Saida == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
             {
                 ZalvoVioImportacao.grid.GridImportacaoNfSaida grid = new ZalvoVioImportacao.grid.GridImportacaoNfSaida();
-                grid.motagrid(this.dgvCorretos, ZalvoVio.enumerators.EnumTipoGrid.Corretos);
-                grid.motagrid(this.dgvIncorretos, ZalvoVio.enumerators.EnumTipoGrid.Incorretos);
+                grid.motagrid(this.dgvCorretos, ZalvoVio.enumerators.EnumTipoGrid.Correto);
+                grid.motagrid(this.dgvIncorretos, ZalvoVio.enumerators.EnumTipoGrid.Incorreto);
                 this.limparResultadosVerificacao();
             }
             else if (ZalvoVio.enumerators.EnumTipoImportacao.ReducaoZ == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
             {
                 ZalvoVioImportacao.grid.GridImportacaoReducaoZ grid = new ZalvoVioImportacao.grid.GridImportacaoReducaoZ();
-                grid.motagrid(this.dgvCorretos, ZalvoVio.enumerators.EnumTipoGrid.Corretos);
-                grid.motagrid(this.dgvIncorretos, ZalvoVio.enumerators.EnumTipoGrid.Incorretos);
+                grid.motagrid(this.dgvCorretos, ZalvoVio.enumerators.EnumTipoGrid.Correto);
+                grid.motagrid(this.dgvIncorretos, ZalvoVio.enumerators.EnumTipoGrid.Incorreto);
                 this.limparResultadosVerificacao();
             }
 
@@ -232,7 +232,7 @@ namespace ApSelbeMexCat17.view
 
                     // The incorrect grid takes the same columns as the correct one plus the error
                     // message as the last column. Its column layout must match what motagrid
-                    // builds for EnumTipoGrid.Incorretos.
+                    // builds for EnumTipoGrid.Incorreto.
                     foreach (var entidade in this.arquivoProduto.getListaIncorretaImportacao())
                     {
                         Application.DoEvents();
@@ -305,7 +305,7 @@ namespace ApSelbeMexCat17.view
         private async void verificaArquivoForcli()
         {
             if (this.cmbTipoImportacao.SelectedValue != null
-                && ZalvoVio.enumerators.EnumTipoImportacao.ForCli == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
+                && ZalvoVio.enumerators.EnumTipoImportacao.Cliente_Fornecedor == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
             {
                 this.arquivoForCli = new ZalvoVioImportacao.arquivo.ArquivoImportacaoForCli();
 
@@ -439,7 +439,7 @@ namespace ApSelbeMexCat17.view
         private async void verificaArquivoSaldoInicial()
         {
             if (this.cmbTipoImportacao.SelectedValue != null
-                && ZalvoVio.enumerators.EnumTipoImportacao.SaldoInicial == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
+                && ZalvoVio.enumerators.EnumTipoImportacao.Saldo_Inicial == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
             {
                 this.arquivoSaldoInicial = new ZalvoVioImportacao.arquivo.ArquivoImportacaoSaldoInicial();
 
@@ -546,7 +546,7 @@ namespace ApSelbeMexCat17.view
         private async void verificaArquivoNfEntrada()
         {
             if (this.cmbTipoImportacao.SelectedValue != null
-                && ZalvoVio.enumerators.EnumTipoImportacao.NfEntrada == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
+                && ZalvoVio.enumerators.EnumTipoImportacao.NF_Entrada == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
             {
                 this.arquivoNfEntrada = new ZalvoVioImportacao.arquivo.ArquivoImportacaoNfEntrada();
 
@@ -679,7 +679,7 @@ namespace ApSelbeMexCat17.view
         private async void verificaArquivoNfSaida()
         {
             if (this.cmbTipoImportacao.SelectedValue != null
-                && ZalvoVio.enumerators.EnumTipoImportacao.NfSaida == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
+                && ZalvoVio.enumerators.EnumTipoImportacao.NF_Saida == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
             {
                 this.arquivoNfSaida = new ZalvoVioImportacao.arquivo.ArquivoImportacaoNfSaida();
 
@@ -998,7 +998,7 @@ namespace ApSelbeMexCat17.view
                        await Task.Run(() => this.forCliBll.insertMassa(this.arquivoForCli.getListaCorreta()));
 
                         //Salva Log da Importação
-                        this.arquivoForCli.salvarLog(ZalvoVio.enumerators.EnumTipoImportacao.ForCli);
+                        this.arquivoForCli.salvarLog(ZalvoVio.enumerators.EnumTipoImportacao.Cliente_Fornecedor);
 
                         this.arquivoForCli.limpaListaCorreta();
                         this.dgvCorretos.Rows.Clear();
@@ -1046,7 +1046,7 @@ namespace ApSelbeMexCat17.view
                        await Task.Run(() => this.saldoInicialBll.insertMassa(this.arquivoSaldoInicial.getListaCorreta()));
 
                         //Salva Log da Importação
-                        this.arquivoSaldoInicial.salvarLog(ZalvoVio.enumerators.EnumTipoImportacao.SaldoInicial);
+                        this.arquivoSaldoInicial.salvarLog(ZalvoVio.enumerators.EnumTipoImportacao.Saldo_Inicial);
 
                         this.arquivoSaldoInicial.limpaListaCorreta();
                         this.dgvCorretos.Rows.Clear();
@@ -1096,7 +1096,7 @@ namespace ApSelbeMexCat17.view
                        await Task.Run(() => this.nfEntradaBll.updateMassa(this.arquivoNfEntrada.getListaCorreta()));
 
                         //Salva Log da Importação
-                        this.arquivoNfEntrada.salvarLog(ZalvoVio.enumerators.EnumTipoImportacao.NfEntrada);
+                        this.arquivoNfEntrada.salvarLog(ZalvoVio.enumerators.EnumTipoImportacao.NF_Entrada);
 
                         this.arquivoNfEntrada.limpaListaCorreta();
                         this.dgvCorretos.Rows.Clear();
@@ -1145,7 +1145,7 @@ namespace ApSelbeMexCat17.view
                        await Task.Run(() => this.nfSaidaBll.updateMassa(this.arquivoNfSaida.getListaCorreta()));
 
                         //Salva Log da Importação
-                        this.arquivoNfSaida.salvarLog(ZalvoVio.enumerators.EnumTipoImportacao.NfSaida);
+                        this.arquivoNfSaida.salvarLog(ZalvoVio.enumerators.EnumTipoImportacao.NF_Saida);
 
                         this.arquivoNfSaida.limpaListaCorreta();
                         this.dgvCorretos.Rows.Clear();
@@ -1258,19 +1258,19 @@ namespace ApSelbeMexCat17.view
                 {
                     this.arquivoProduto.gerarArquivoTextoComErros(nmArquivoTexto);
                 }
-                else if (ZalvoVio.enumerators.EnumTipoImportacao.ForCli == (ZalvoVio.enumerators.EnumTipoImportacao) this.cmbTipoImportacao.SelectedValue)
+                else if (ZalvoVio.enumerators.EnumTipoImportacao.Cliente_Fornecedor == (ZalvoVio.enumerators.EnumTipoImportacao) this.cmbTipoImportacao.SelectedValue)
                 {
                     this.arquivoForCli.gerarArquivoTextoComErros(nmArquivoTexto);
                 }
-                else if (ZalvoVio.enumerators.EnumTipoImportacao.SaldoInicial == (ZalvoVio.enumerators.EnumTipoImportacao) this.cmbTipoImportacao.SelectedValue)
+                else if (ZalvoVio.enumerators.EnumTipoImportacao.Saldo_Inicial == (ZalvoVio.enumerators.EnumTipoImportacao) this.cmbTipoImportacao.SelectedValue)
                 {
                     this.arquivoSaldoInicial.gerarArquivoTextoComErros(nmArquivoTexto);
                 }
-                else if (ZalvoVio.enumerators.EnumTipoImportacao.NfEntrada == (ZalvoVio.enumerators.EnumTipoImportacao) this.cmbTipoImportacao.SelectedValue)
+                else if (ZalvoVio.enumerators.EnumTipoImportacao.NF_Entrada == (ZalvoVio.enumerators.EnumTipoImportacao) this.cmbTipoImportacao.SelectedValue)
                 {
                     this.arquivoNfEntrada.gerarArquivoTextoComErros(nmArquivoTexto);
                 }
-                else if (ZalvoVio.enumerators.EnumTipoImportacao.NfSaida == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
+                else if (ZalvoVio.enumerators.EnumTipoImportacao.NF_Saida == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
                 {
                     this.arquivoNfSaida.gerarArquivoTextoComErros(nmArquivoTexto);
                 }
@@ -1320,7 +1320,7 @@ namespace ApSelbeMexCat17.view
                         this.btnVerificarArquivo.Enabled = false;
                     }
                 }
-                else if (ZalvoVio.enumerators.EnumTipoImportacao.ForCli == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
+                else if (ZalvoVio.enumerators.EnumTipoImportacao.Cliente_Fornecedor == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
                 {
                     this.verificaArquivoForcli();
 
@@ -1329,7 +1329,7 @@ namespace ApSelbeMexCat17.view
                         this.btnVerificarArquivo.Enabled = false;
                     }
                 }
-                else if (ZalvoVio.enumerators.EnumTipoImportacao.SaldoInicial == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
+                else if (ZalvoVio.enumerators.EnumTipoImportacao.Saldo_Inicial == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
                 {
                     this.verificaArquivoSaldoInicial();
 
@@ -1338,7 +1338,7 @@ namespace ApSelbeMexCat17.view
                         this.btnVerificarArquivo.Enabled = false;
                     }
                 }
-                else if (ZalvoVio.enumerators.EnumTipoImportacao.NfEntrada == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
+                else if (ZalvoVio.enumerators.EnumTipoImportacao.NF_Entrada == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
                 {
                     this.verificaArquivoNfEntrada();
 
@@ -1347,7 +1347,7 @@ namespace ApSelbeMexCat17.view
                         this.btnVerificarArquivo.Enabled = false;
                     }
                 }
-                else if (ZalvoVio.enumerators.EnumTipoImportacao.NfSaida == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
+                else if (ZalvoVio.enumerators.EnumTipoImportacao.NF_Saida == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
                 {
                     this.verificaArquivoNfSaida();
 
@@ -1394,15 +1394,15 @@ namespace ApSelbeMexCat17.view
                     {
                         this.importarArquivoProduto();
                     }
-                    else if (ZalvoVio.enumerators.EnumTipoImportacao.ForCli == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
+                    else if (ZalvoVio.enumerators.EnumTipoImportacao.Cliente_Fornecedor == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
                     {
                         this.importarArquivoForCli();
                     }
-                    else if (ZalvoVio.enumerators.EnumTipoImportacao.SaldoInicial == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
+                    else if (ZalvoVio.enumerators.EnumTipoImportacao.Saldo_Inicial == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
                     {
                         this.importarArquivoSaldoInicial();
                     }
-                    else if (ZalvoVio.enumerators.EnumTipoImportacao.NfEntrada == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
+                    else if (ZalvoVio.enumerators.EnumTipoImportacao.NF_Entrada == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
                     {
                         // For invoices, an existing import log for the selected period blocks a
                         // new import. The user can open the exclusion screen but has to press
@@ -1413,7 +1413,7 @@ namespace ApSelbeMexCat17.view
                         {
                             // The month is padded to two digits and the year to four. For example,
                             // month 3 is shown as "03".
-                            if (ZalvoVio.entity.Util.msnConfirmacao("Já existe uma importação de " + ZalvoVio.enumerators.EnumTipoImportacao.NfEntrada.ToString()
+                            if (ZalvoVio.entity.Util.msnConfirmacao("Já existe uma importação de " + ZalvoVio.enumerators.EnumTipoImportacao.NF_Entrada.ToString()
                                 + ", no periodo " + ((int)ZalvoVio.entity.PeriodoSelecionado.Mes).ToString("00") + "/"
                                 + ZalvoVio.entity.PeriodoSelecionado.Ano.ToString("0000") +
                                 ".\nPara continuar com a importação é necessário excluir a imoportação já existente. \n\nDeseja excluir agora ?"))
@@ -1435,13 +1435,13 @@ namespace ApSelbeMexCat17.view
                             this.importarArquivoNfEntrada();
                         }
                     }
-                    else if (ZalvoVio.enumerators.EnumTipoImportacao.NfSaida == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
+                    else if (ZalvoVio.enumerators.EnumTipoImportacao.NF_Saida == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
                     {
                         logCadastro = this.arquivoNfSaida.existeLog((ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue);
 
                         if (logCadastro != null)
                         {
-                            if (ZalvoVio.entity.Util.msnConfirmacao("Já existe uma importação de " + ZalvoVio.enumerators.EnumTipoImportacao.NfSaida.ToString()
+                            if (ZalvoVio.entity.Util.msnConfirmacao("Já existe uma importação de " + ZalvoVio.enumerators.EnumTipoImportacao.NF_Saida.ToString()
                                 + ", no periodo " + ((int)ZalvoVio.entity.PeriodoSelecionado.Mes).ToString("00") + "/"
                                 + ZalvoVio.entity.PeriodoSelecionado.Ano.ToString("0000") +
                                 ".\nPara continuar com a importação é necessário excluir a imoportação já existente. \n\nDeseja excluir agora ?"))

@@ -160,7 +160,7 @@ namespace ApSelbeMexCat17.view
             bool existe = false;
             // By default the search lists both deleted and active batches, so deleted ones can
             // appear in red.
-            filtro.EstaCancelado = EnumSimNao.TODOS;
+            filtro.EstaCancelado = EnumSimNao.Null;
 
             // filtrando determinado tipo de importação
             if (!String.IsNullOrEmpty(cmbTipoImportacao.Text))
@@ -202,23 +202,23 @@ namespace ApSelbeMexCat17.view
             {
                 filtro.NumeroLog = nrLogCadastro;
                 // A search by log number narrows the list to batches that are not cancelled.
-                filtro.EstaCancelado = EnumSimNao.NAO;
+                filtro.EstaCancelado = EnumSimNao.Nao;
                 existe = true;
             }
 
             // verificando se existe importacao com manual seleciona
             if (rdbManual.Checked)
             {
-                filtro.TipoCadastro = EnumTipoCadastro.MANUAL;
+                filtro.TipoCadastro = EnumTipoCadastro.Manual;
                 existe = true;
             }
             else if (rdbImportacao.Checked)
             {
-                filtro.TipoCadastro = EnumTipoCadastro.IMPORTACAO;
+                filtro.TipoCadastro = EnumTipoCadastro.Importacao;
                 existe = true;
             }
             else
-                filtro.TipoCadastro = EnumTipoCadastro.TODOS;
+                filtro.TipoCadastro = EnumTipoCadastro.Null;
 
             try
             {
@@ -258,7 +258,7 @@ namespace ApSelbeMexCat17.view
                             t.MotivoExclusao
                             );
 
-                        if (t.EstaCancelado == EnumSimNao.SIM)
+                        if (t.EstaCancelado == EnumSimNao.Sim)
                         {
                             // AllowUserToAddRows is on while rows are added, so the grid keeps an
                             // empty new-row placeholder as its last row. The row just added
@@ -298,11 +298,11 @@ namespace ApSelbeMexCat17.view
 
                 // Only active batches go on to deletion. Batches already cancelled get the warning
                 // at the end of this method.
-                if (logCadastroSelecionado.EstaCancelado == EnumSimNao.NAO)
+                if (logCadastroSelecionado.EstaCancelado == EnumSimNao.Nao)
                 {
                     // Manually registered records are refused here and must be removed on their
                     // own registration screen.
-                    if (logCadastroSelecionado.TipoCadastro == EnumTipoCadastro.IMPORTACAO)
+                    if (logCadastroSelecionado.TipoCadastro == EnumTipoCadastro.Importacao)
                     {
                         if (Util.msnConfirmacaoExclusaoRegistro("Nº Log: " + logCadastroSelecionado.NumeroLog
                             , logCadastroSelecionado.DataImportacao.ToString("dd/MM/yyyy")
@@ -332,7 +332,7 @@ namespace ApSelbeMexCat17.view
                                     // no branch leaves excluir false, so the log is not marked as
                                     // deleted.
                                     if (logCadastroSelecionado.TipoImportacao ==
-                                        EnumTipoImportacao.PRODUTO)
+                                        EnumTipoImportacao.Produto)
                                     {
                                         /*
                                          * pode excluir apenas se não existir entrada e saidas deste
@@ -350,7 +350,7 @@ namespace ApSelbeMexCat17.view
 
                                     }
                                     else if (logCadastroSelecionado.TipoImportacao ==
-                                        EnumTipoImportacao.FORNECEDOR_CLIENTE)
+                                        EnumTipoImportacao.Cliente_Fornecedor)
                                     {
                                         /*
                                         * pode excluir apenas se não existir entrada e saidas deste
@@ -359,22 +359,22 @@ namespace ApSelbeMexCat17.view
                                         excluir = excluiForCli();
                                     }
                                     else if (logCadastroSelecionado.TipoImportacao ==
-                                        EnumTipoImportacao.SALDO_INICIAL)
+                                        EnumTipoImportacao.Saldo_Inicial)
                                     {
                                         excluir = excluiSaldoInicial();
                                     }
                                     else if (logCadastroSelecionado.TipoImportacao ==
-                                        EnumTipoImportacao.NOTA_FISCAL_ENTRADA)
+                                        EnumTipoImportacao.NF_Entrada)
                                     {
                                         excluir = excluiNfEntrada();
                                     }
                                     else if (logCadastroSelecionado.TipoImportacao ==
-                                        EnumTipoImportacao.NOTA_FISCAL_SAIDA)
+                                        EnumTipoImportacao.NF_Saida)
                                     {
                                         excluir = excluiNfSaida();
                                     }
                                     else if (logCadastroSelecionado.TipoImportacao ==
-                                        EnumTipoImportacao.REDUCAO_Z)
+                                        EnumTipoImportacao.ReducaoZ)
                                     {
                                         excluir = excluReducaoZ();
                                     }

@@ -89,7 +89,7 @@ namespace ApSelbeMexCat17.view
         private async void preencheCmbCfop() {
             try{
                 Cfop cfop = new Cfop();
-                cfop.TipoCfop = EnumTipoNota.Entrada;
+                cfop.TipoCfop = EnumTipoNota.E;
                 // The first read runs on a worker thread and the second runs on the UI thread, so
                 // each combo gets its own list object.
                 cmbCfop.DataSource = await Task.Run(() => cfopBll.Get(cfop));

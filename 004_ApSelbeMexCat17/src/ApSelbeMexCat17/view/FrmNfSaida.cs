@@ -118,7 +118,7 @@ namespace ApSelbeMexCat17.view
             try
             {
                 Cfop cfopPesquisa = new Cfop();
-                cfopPesquisa.TipoCfop = EnumTipoNota.Saida;
+                cfopPesquisa.TipoCfop = EnumTipoNota.S;
                 cmbCfop.DataSource = await Task.Run(() => { return cfopBll.Get(cfopPesquisa); });
                 cmbCfopPesquisa.DataSource = cfopBll.Get(cfopPesquisa);
                 cmbCfop.SelectedItem = null;
@@ -227,7 +227,7 @@ namespace ApSelbeMexCat17.view
                     // The reduction Z is attached only to tax coupons; other species leave it
                     // unset.
                     nfSaida.Especie = (EnumEspecie)cmbEspecie.SelectedValue;
-                    if (nfSaida.Especie == EnumEspecie.CupomFiscal)
+                    if (nfSaida.Especie == EnumEspecie.ECF)
                     {
                         nfSaida.ReducaoZ = (ReducaoZ)cmbReducaoZ.SelectedItem;
                     }
@@ -392,7 +392,7 @@ namespace ApSelbeMexCat17.view
                     selecionaFornecedor(nfSaidaSelecionada.ForCli.ForCliId);
                     this.cmbEspecie.SelectedItem = nfSaidaSelecionada.Especie;
                     // Only tax coupons carry a reduction Z to select.
-                    if (nfSaidaSelecionada.Especie == EnumEspecie.CupomFiscal)
+                    if (nfSaidaSelecionada.Especie == EnumEspecie.ECF)
                     {
                         this.cmbReducaoZ.SelectedValue = nfSaidaSelecionada.ReducaoZ.ReducaoZId;
                     }
@@ -453,7 +453,7 @@ namespace ApSelbeMexCat17.view
                         nfSaidaSelecionada.Especie = enumTipoEspecie;
                         // Column 7 is read only for tax coupons. For other species the cell holds
                         // 0 and is ignored.
-                        if (enumTipoEspecie == EnumEspecie.CupomFiscal)
+                        if (enumTipoEspecie == EnumEspecie.ECF)
                         {
                             nfSaidaSelecionada.ReducaoZ.ReducaoZId = int.Parse(dgvMestre.CurrentRow.Cells[7].Value.ToString());
                         }

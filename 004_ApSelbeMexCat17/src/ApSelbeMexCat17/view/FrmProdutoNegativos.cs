@@ -69,7 +69,7 @@ namespace ApSelbeMexCat17.view
                 // balance. The other methods read the cells by these indexes.
                 dgvProdutoNegativos.Rows.Add(new Object[] {
                     false,
-                    (item.TipoNota == EnumTipoNota.Entrada ? "Entrada" : "Saída"), 
+                    (item.TipoNota == EnumTipoNota.E ? "Entrada" : "Saída"), 
                     item.TipoNota, item.Serie, 
                     item.NumeroNota, 
                     item.ItemId, 
@@ -95,7 +95,7 @@ namespace ApSelbeMexCat17.view
         {
                 // Uses the row last captured by selecionaRegistro. If no row has been selected
                 // yet, the values come from a new ProdutoNegativo.
-                if (produtoNegativoSelecionado.TipoNota == EnumTipoNota.Entrada)
+                if (produtoNegativoSelecionado.TipoNota == EnumTipoNota.E)
                 {
                     FrmNfEntrada frmNfEntrada = new FrmNfEntrada();
                     frmNfEntrada.txtNrNfPesquisa.Text = produtoNegativoSelecionado.NumeroNota.ToString();
@@ -103,9 +103,9 @@ namespace ApSelbeMexCat17.view
                     // The search box is cleared after the lookup so the invoice form opens without
                     // the filter text.
                     frmNfEntrada.txtNrNfPesquisa.Text = String.Empty;
-                    Util.OpenForm(frmNfEntrada.GetType(), this);
+                    Util.OpenForm(frmNfEntrada.GetType(), this.MdiParent);
                 }
-                else if (produtoNegativoSelecionado.TipoNota == EnumTipoNota.Saida)
+                else if (produtoNegativoSelecionado.TipoNota == EnumTipoNota.S)
                 {
                     FrmNfSaida frmNfSaida = new FrmNfSaida();
                     frmNfSaida.txtNrNfPesquisa.Text = produtoNegativoSelecionado.NumeroNota.ToString();

@@ -48,7 +48,7 @@ namespace ApSelbeMexCat17.view
 
         public void PreencherEquipamentosECfs()
         {
-            cmbEqECF.DataSource = new EquipamentoEcfBll().Get();
+            cmbEqECF.DataSource = new EquipamentoEcfBll().Get(null);
         }
 
         public override void incluir()
@@ -176,12 +176,12 @@ namespace ApSelbeMexCat17.view
                         // Loads every record and filters in memory by the counter typed in the
                         // search box; only reached when no month/year pair is set, because the
                         // month branch is checked first.
-                        lista = bll.Get().ToList().Where(x => x.NumeroContadorReducaoZ == txtNrContRedZPesquisa.Value);
+                        lista = bll.Get(null).ToList().Where(x => x.NumeroContadorReducaoZ == txtNrContRedZPesquisa.Value);
                     }
                 }
                 else 
                 {
-                    lista = bll.Get();
+                    lista = bll.Get(null);
                 }
 
                 dgvPesquisa.Rows.Clear();

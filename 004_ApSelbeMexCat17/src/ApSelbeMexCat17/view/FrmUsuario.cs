@@ -85,8 +85,8 @@ namespace ApSelbeMexCat17.view
                 usuario.Senha = txtSenha.Text;
                 usuario.SenhaComparacao = txtSenhaComparacao.Text;
                 usuario.StatusUsuario = (rdbAtivo.Checked == true ?
-                                                EnumStatusAtivoInativo.Ativo :
-                                                EnumStatusAtivoInativo.Inativo);
+                                                EnumStatusAtivoInativo.A :
+                                                EnumStatusAtivoInativo.I);
 
                 usuarioBll.Salvar(usuario);
 
@@ -169,7 +169,7 @@ namespace ApSelbeMexCat17.view
                     dgvPesquisa.ReadOnly = false;
                     dgvPesquisa.Rows.Add(varUsuario.UsuarioId,
                                          varUsuario.Nome,
-                                         (varUsuario.StatusUsuario == EnumStatusAtivoInativo.Ativo ? "Ativo" : "Inativo"));
+                                         (varUsuario.StatusUsuario == EnumStatusAtivoInativo.A ? "Ativo" : "Inativo"));
                 }
 
                 dgvPesquisa.AllowUserToAddRows = false;
@@ -223,7 +223,7 @@ namespace ApSelbeMexCat17.view
                 txtSenha.Text = usuario.Senha;
                 txtSenhaComparacao.Text = usuario.Senha;
 
-                rdbAtivo.Checked = (usuario.StatusUsuario == EnumStatusAtivoInativo.Ativo ? true : false);
+                rdbAtivo.Checked = (usuario.StatusUsuario == EnumStatusAtivoInativo.A ? true : false);
                 
             }
             catch (Exception ex)

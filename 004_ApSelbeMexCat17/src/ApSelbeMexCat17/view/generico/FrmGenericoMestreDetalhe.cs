@@ -22,7 +22,7 @@ namespace ApSelbeMexCat17.view.generico
             Util.limpaTela(pnlCadastro);
             tabGenerico.SelectedIndex = 0;
             // Matches rdbMesPeriodo, which the designer checks by default.
-            filtroPeriodoPesquisa = EnumFiltroPeriodoPesquisa.mes;
+            filtroPeriodoPesquisa = EnumFiltroPeriodoPesquisa.Mes;
             new MoveTela(lblTituloForm, this);
         }
 
@@ -157,11 +157,11 @@ namespace ApSelbeMexCat17.view.generico
         public void selecionaFiltroPeriodo()
         {
             if (rdbTodos.Checked)
-                filtroPeriodoPesquisa = EnumFiltroPeriodoPesquisa.todos;
+                filtroPeriodoPesquisa = EnumFiltroPeriodoPesquisa.Todos;
             else if (rdbAnoPeriodo.Checked)
-                filtroPeriodoPesquisa = EnumFiltroPeriodoPesquisa.ano;
+                filtroPeriodoPesquisa = EnumFiltroPeriodoPesquisa.Ano;
             else if (rdbMesPeriodo.Checked)
-                filtroPeriodoPesquisa = EnumFiltroPeriodoPesquisa.mes;
+                filtroPeriodoPesquisa = EnumFiltroPeriodoPesquisa.Mes;
         }
 
         /// <summary>
