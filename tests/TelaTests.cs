@@ -1,0 +1,207 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Linq;
+using System.Windows.Forms;
+using ApSelbeMexCat17.view;
+using ApSelbeMexCat17.view.relatorios;
+using Microsoft.Reporting.WinForms;
+using Xunit;
+using ZalvoVio.bll;
+using ZalvoVio.entity;
+using ZalvoVio.enumerators;
+using ZalvoVio.model;
+
+namespace Tests
+{
+    /// <summary>
+    /// The program's screens under Xvfb.
+    /// </summary>
+    public class TelaTests
+    {
+        public TelaTests()
+        {
+            Banco.Prepara();
+        }
+
+        [Fact]
+        public void CadaTelaAbreDentroDaJanelaPrincipal()
+        {
+            using (Tela tela = new Tela())
+            using (FrmMain principal = new FrmMain())
+            {
+                principal.Show();
+                Type[] telas = typeof(FrmMain).Assembly.GetTypes()
+                    .Where(x => typeof(Form).IsAssignableFrom(x) && !x.IsAbstract && x != typeof(FrmMain) && x.Namespace == "ApSelbeMexCat17.view")
+                    .ToArray();
+                Assert.True(telas.Length >= 16);
+                foreach (Type tipo in telas)
+                {
+                    Util.OpenForm(tipo, principal);
+                    Tela.Espera(() => false, 0);
+                    Form aberta = principal.MdiChildren.Single(x => x.GetType() == tipo);
+                    Assert.True(aberta.Visible, tipo.Name);
+                    aberta.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void RelatorioDeCfopMostraOsCfopsCadastrados()
+        {
+            Banco.Cfop(5405, 2);
+            int cfops = new CfopBll().Get(null).Count;
+            using (Tela tela = new Tela())
+            using (FrmRelCfop relatorio = new FrmRelCfop())
+            {
+                relatorio.Show();
+                Tela.Espera(() => false, 0);
+                ReportViewer visualizador = Tela.Controle<ReportViewer>(relatorio, "rvRelCfop");
+                DataGridView grade = visualizador.Grades.Single();
+                Assert.Equal(cfops, grade.Rows.Count);
+                Assert.Contains(grade.Rows.Cast<DataGridViewRow>(), x => x.Cells["nrCfop"].Value.ToString().StartsWith("5405"));
+                Assert.Contains("EmpresaRevenda", visualizador.TextoParametros);
+            }
+        }
+
+        [Fact]
+        public void PlanilhaDoProdutoMostraOCalculoDoPeriodo()
+        {
+            EmpresaBll empresaBll = new EmpresaBll();
+            if (empresaBll.Get(new Empresa() { Cnpj = "36925814000184" }).Count == 0)
+                empresaBll.Salvar(Banco.NovaEmpresa("36925814000184"));
+            Empresa empresa = empresaBll.Get(new Empresa() { Cnpj = "36925814000184" }).Single();
+            empresaBll.desbloqueiaCnpj(empresa.EmpresaId);
+            Banco.SelecionaPeriodo(empresa.EmpresaId, 4, 2024);
+            try
+            {
+                Produto produto = Banco.Produto("CALC1");
+                new SaldoInicialBll().Salvar(new SaldoInicial() { EmpresaId = empresa.EmpresaId, Produto = produto, QuantidadeProduto = 10, ValorBaseIcms = 120, ValorBaseOpPropria = 100, DataSaldo = new DateTime(2024, 3, 31), NumeroLogCadastro = LogCadastroBll.getLoteImportacao() });
+                NotaEntrada nota = new NotaEntrada() { EmpresaId = empresa.EmpresaId, Serie = 1, Numero = 77, DataEmissao = new DateTime(2024, 4, 10), ForCli = Banco.Diversos("SP") };
+                nota.Itens.Add(new NotaEntradaItem() { Produto = produto, Cfop = Banco.Cfop(1403, 1), QuantidadeProduto = 5, ValorBaseCalcSt = 70, ValorBaseOpPropria = 50 });
+                new NfEntradaBll().Salvar(nota);
+                new SaldoInicialBll();
+                ZalvoVio.dao.bll.CalculoProdutoBll.limpaTodasListas();
+
+                using (Tela tela = new Tela())
+                using (Form dono = new Form())
+                {
+                    string conteudo = null;
+                    tela.AoAbrirModal = form =>
+                    {
+                        ReportViewer visualizador = form.Controls.Find("rpvCalculoProduto", true).OfType<ReportViewer>().FirstOrDefault();
+                        if (visualizador != null)
+                        {
+                            string mimeType, encoding, extensao; string[] streams; Warning[] avisos;
+                            conteudo = System.Text.Encoding.UTF8.GetString(visualizador.LocalReport.Render("PDF", null, out mimeType, out encoding, out extensao, out streams, out avisos));
+                        }
+                        return true;
+                    };
+                    dono.Show();
+                    new FrmRelCalculoPlanilhaProduto().preencheRelatorioPlanilhaProduto(dono, 0, false);
+                    Tela.Espera(() => conteudo != null || tela.Mensagens.Any(x => !x.StartsWith("Calculando")), 60);
+                    Assert.True(conteudo != null, string.Join(" | ", tela.Mensagens));
+                    Assert.Contains("10/04/2024;1;77;5,000;70,00", conteudo);
+                    Assert.Contains(";15,000;12,666667;190,00;CALC1;", conteudo);
+                    Assert.Contains("MesAnoRef: " + PeriodoSelecionado.MesAnoReferenciaFormatada, conteudo);
+                }
+            }
+            finally
+            {
+                Banco.Prepara();
+            }
+        }
+
+        [Fact]
+        public void ExcelDaImportacaoLevaAsLinhasIncorretas()
+        {
+            string caminho = Path.Combine(Path.GetTempPath(), "produtos_excel.txt");
+            File.WriteAllLines(caminho, new[] { "PRODX1        22021000     ALIQUOTA ERRADA                                                                                     017000UN 0101202431122099" });
+            using (Tela tela = new Tela())
+            using (FrmImportacao importacao = new FrmImportacao())
+            {
+                importacao.Show();
+                Tela.Espera(() => false, 0);
+                Tela.Controle<ComboBox>(importacao, "cmbTipoImportacao").SelectedItem = EnumTipoImportacao.Produto;
+                OpenFileDialog dialogo = (OpenFileDialog)typeof(FrmImportacao).GetField("openFileDialog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(importacao);
+                dialogo.FileName = caminho;
+                typeof(FrmImportacao).GetMethod("selecionaArquivo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(importacao, null);
+                Tela.Controle<Button>(importacao, "btnVerificarArquivo").PerformClick();
+                DataGridView incorretos = Tela.Controle<DataGridView>(importacao, "dgvIncorretos");
+                Tela.Espera(() => incorretos.Rows.Count > 0 && Tela.Controle<Button>(importacao, "btnExcel").Enabled);
+
+                TextWriter console = Console.Out;
+                StringWriter saida = new StringWriter();
+                Console.SetOut(saida);
+                try
+                {
+                    Tela.Controle<Button>(importacao, "btnExcel").PerformClick();
+                }
+                finally
+                {
+                    Console.SetOut(console);
+                }
+                string[] planilha = File.ReadAllLines(saida.ToString().Trim());
+                Assert.Equal(incorretos.Rows.Count + 1, planilha.Length);
+                Assert.Contains("PRODX1", planilha[1]);
+                Assert.Contains("Aliquota Inválida", planilha[1]);
+            }
+        }
+
+        [Fact]
+        public void JanelaPrincipalEntraEscolheEmpresaLiberadaEAbreCadaTela()
+        {
+            EmpresaBll empresaBll = new EmpresaBll();
+            empresaBll.Salvar(Banco.NovaEmpresa("11444777000161"));
+            Empresa empresa = empresaBll.Get(new Empresa() { Cnpj = "11444777000161" }).Single();
+            using (Tela tela = new Tela())
+            using (FrmMain principal = new FrmMain())
+            {
+                principal.Show();
+                Tela.Espera(() => false, 0);
+                ToolStripMenuItem menu = (ToolStripMenuItem)principal.MainMenuStrip.Items["mnuPrincipal"];
+                Tela.Controle<TextBox>(principal, "txtLogin").Text = "admin";
+                Tela.Controle<TextBox>(principal, "txtSenha").Text = "errada";
+                Tela.Controle<Button>(principal, "btnEntrar").PerformClick();
+                Assert.Equal("Usuário ou senha inválidos!", Tela.Controle<Label>(principal, "lblMensagemLogin").Text);
+                Assert.False(menu.Enabled);
+
+                Tela.Controle<TextBox>(principal, "txtSenha").Text = "admin";
+                Tela.Controle<Button>(principal, "btnEntrar").PerformClick();
+                Assert.True(menu.Enabled);
+
+                ComboBox empresas = Tela.Controle<ComboBox>(principal, "cmbEmpresa");
+                empresas.SelectedValue = empresa.EmpresaId;
+                Tela.Controle<ComboBox>(principal, "cmbMes").SelectedItem = EnumMes.abril;
+                Tela.Controle<NumericUpDown>(principal, "nudAno").Value = 2024;
+                Tela.Controle<Button>(principal, "btnSelecionar").PerformClick();
+                Tela.Espera(() => tela.Mensagens.Count > 0, 5);
+                Assert.Contains(tela.Mensagens, x => x.StartsWith("Essa empresa ainda não foi liberada"));
+                Assert.NotEqual(empresa.EmpresaId, PeriodoSelecionado.EmpresaId);
+
+                empresaBll.desbloqueiaCnpj(empresa.EmpresaId);
+                Tela.Controle<Button>(principal, "btnSelecionar").PerformClick();
+                Assert.Equal(empresa.EmpresaId, PeriodoSelecionado.EmpresaId);
+                Assert.Equal(EnumMes.abril, PeriodoSelecionado.Mes);
+                Assert.Equal(2024, PeriodoSelecionado.Ano);
+                Assert.Equal("11444777000161", PeriodoSelecionado.CnpjEmpresa);
+                Assert.Contains(empresa.RazaoSocial, principal.Text);
+                Assert.True(File.Exists(Path.Combine(Util.caminhoAplicacao, "PeriodoSelecionado.xml")));
+
+                foreach (ToolStripMenuItem grupo in menu.DropDownItems)
+                {
+                    foreach (ToolStripMenuItem entrada in grupo.DropDownItems)
+                    {
+                        int mensagens = tela.Mensagens.Count, modais = tela.Modais.Count;
+                        Assert.True(entrada.Enabled, entrada.Name);
+                        entrada.PerformClick();
+                        Tela.Espera(() => principal.MdiChildren.Length > 0 || tela.Modais.Count > modais, 60);
+                        Assert.True(principal.MdiChildren.Length > 0 || tela.Modais.Skip(modais).Any(x => x.Name.StartsWith("FrmRel")) || tela.Mensagens.Skip(mensagens).Any(x => x.StartsWith("Não existe lançamentos")), entrada.Name + ": " + string.Join(" | ", tela.Mensagens.Skip(mensagens)));
+                        foreach (Form filha in principal.MdiChildren)
+                            filha.Close();
+                    }
+                }
+            }
+        }
+    }
+}
