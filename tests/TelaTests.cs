@@ -31,6 +31,8 @@ namespace Tests
             using (FrmMain principal = new FrmMain())
             {
                 principal.Show();
+                // The screens work on the company and period of the test, not on the file's.
+                Banco.Prepara();
                 Type[] telas = typeof(FrmMain).Assembly.GetTypes()
                     .Where(x => typeof(Form).IsAssignableFrom(x) && !x.IsAbstract && x != typeof(FrmMain) && x.Namespace == "ApSelbeMexCat17.view")
                     .ToArray();
