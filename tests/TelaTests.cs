@@ -66,22 +66,67 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void PlanilhaDoProdutoMostraOCalculoDoPeriodo()
+        /// <summary>
+        /// Selects April 2024 of a company whose product CALC1 has an opening balance of 10 on
+        /// 31/03/2024 and an incoming invoice of 5 on 10/04/2024, creating them the first time.
+        /// </summary>
+        static void empresaComMovimento()
         {
             EmpresaBll empresaBll = new EmpresaBll();
-            if (empresaBll.Get(new Empresa() { Cnpj = "36925814000184" }).Count == 0)
+            Empresa empresa = empresaBll.Get(new Empresa() { Cnpj = "36925814000184" }).SingleOrDefault();
+            bool nova = empresa == null;
+            if (nova)
+            {
                 empresaBll.Salvar(Banco.NovaEmpresa("36925814000184"));
-            Empresa empresa = empresaBll.Get(new Empresa() { Cnpj = "36925814000184" }).Single();
-            empresaBll.desbloqueiaCnpj(empresa.EmpresaId);
+                empresa = empresaBll.Get(new Empresa() { Cnpj = "36925814000184" }).Single();
+                empresaBll.desbloqueiaCnpj(empresa.EmpresaId);
+            }
             Banco.SelecionaPeriodo(empresa.EmpresaId, 4, 2024);
-            try
+            if (nova)
             {
                 Produto produto = Banco.Produto("CALC1");
                 new SaldoInicialBll().Salvar(new SaldoInicial() { EmpresaId = empresa.EmpresaId, Produto = produto, QuantidadeProduto = 10, ValorBaseIcms = 120, ValorBaseOpPropria = 100, DataSaldo = new DateTime(2024, 3, 31), NumeroLogCadastro = LogCadastroBll.getLoteImportacao() });
                 NotaEntrada nota = new NotaEntrada() { EmpresaId = empresa.EmpresaId, Serie = 1, Numero = 77, DataEmissao = new DateTime(2024, 4, 10), ForCli = Banco.Diversos("SP") };
                 nota.Itens.Add(new NotaEntradaItem() { Produto = produto, Cfop = Banco.Cfop(1403, 1), QuantidadeProduto = 5, ValorBaseCalcSt = 70, ValorBaseOpPropria = 50 });
                 new NfEntradaBll().Salvar(nota);
+            }
+        }
+
+        [Fact]
+        public void CalculoDaTelaGravaOSaldoFinalDoPeriodo()
+        {
+            empresaComMovimento();
+            try
+            {
+                new SaldoInicialBll();
+                using (Tela tela = new Tela())
+                using (FrmCalculo calculo = new FrmCalculo())
+                {
+                    tela.AoAbrirModal = form =>
+                    {
+                        form.DialogResult = DialogResult.Yes;
+                        return true;
+                    };
+                    calculo.Show();
+                    Tela.Espera(() => false, 0);
+                    Tela.Controle<Button>(calculo, "btnCalcular").PerformClick();
+                    Tela.Espera(() => tela.Mensagens.Contains("Calculado com sucesso!"), 60);
+                    Assert.True(tela.Mensagens.Contains("Calculado com sucesso!"), string.Join(" | ", tela.Mensagens));
+                }
+                Assert.Equal(1, Banco.Contagem(string.Format("select count(*) from saldo_final where qtd_produto = 15 and vl_total = 190 and dt_saldo_final = '01.04.2024' and id_empresa = {0}", PeriodoSelecionado.EmpresaId)));
+            }
+            finally
+            {
+                Banco.Prepara();
+            }
+        }
+
+        [Fact]
+        public void PlanilhaDoProdutoMostraOCalculoDoPeriodo()
+        {
+            empresaComMovimento();
+            try
+            {
                 new SaldoInicialBll();
                 ZalvoVio.dao.bll.CalculoProdutoBll.limpaTodasListas();
 

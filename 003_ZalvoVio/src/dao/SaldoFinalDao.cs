@@ -50,6 +50,8 @@ namespace ZalvoVio.dao
             StringBuilder sqlComandoLote = new StringBuilder();
             // Ids are written explicitly, so this relies on the table being emptied or renumbered
             // first; an existing id would make the insert fail and the transaction not commit.
+            // The unit value is rounded to the column's 6 decimals: a literal of more digits than
+            // Firebird reads would fail the whole batch.
             string sqlInsert = "insert into saldo_final (id, id_empresa, id_produto, qtd_produto, vl_unitario, vl_total, dt_saldo_final ) values ({0}, {1}, {2}, {3}, {4}, {5}, '{6}'); ";
 
             FbCommand fbComando = new FbCommand();
@@ -70,7 +72,7 @@ namespace ZalvoVio.dao
                     // 2.
                     cont += 1;
 
-                    string sql = string.Format(sqlInsert, cont, saldo.EmpresaId, saldo.Produto.ProdutoId, saldo.QuantidadeProduto.ToString().Replace(",", "."), saldo.ValorUnitario.ToString().Replace(",", "."), saldo.ValorTotal.ToString().Replace(",", "."), saldo.DataSaldoFinal.ToString("dd.MM.yyyy"));
+                    string sql = string.Format(sqlInsert, cont, saldo.EmpresaId, saldo.Produto.ProdutoId, saldo.QuantidadeProduto.ToString().Replace(",", "."), Math.Round(saldo.ValorUnitario, 6).ToString().Replace(",", "."), saldo.ValorTotal.ToString().Replace(",", "."), saldo.DataSaldoFinal.ToString("dd.MM.yyyy"));
                     fbComando.CommandText = sql;
                     fbComando.ExecuteNonQuery();
                 }
