@@ -43,6 +43,7 @@ namespace Tests
                     Tela.Espera(() => false, 0);
                     Form aberta = principal.MdiChildren.Single(x => x.GetType() == tipo);
                     Assert.True(aberta.Visible, tipo.Name);
+                    Assert.True(tela.Mensagens.Count == 0, tipo.Name + ": " + string.Join(" | ", tela.Mensagens));
                     aberta.Close();
                 }
             }

@@ -236,7 +236,7 @@ namespace ApSelbeMexCat17.view
         {
             try
             {
-                if (dgvPesquisa.RowCount > 0)
+                if (dgvPesquisa.CurrentRow != null)
                 {
                     // A null id cell means there is no saved record in this row, so the previous
                     // selection is kept as it was.

@@ -179,7 +179,7 @@ namespace ApSelbeMexCat17.view {
 
         private void selecionaObjeto() {
             try {
-                if (dgvPesquisa.RowCount > 0) {
+                if (dgvPesquisa.CurrentRow != null) {
                     // Column 0 is the hidden id column; its value is read back from the database
                     // instead of trusting the other cells.
                     if (dgvPesquisa.CurrentRow.Cells[0].Value != null) {

@@ -341,7 +341,7 @@ namespace ApSelbeMexCat17.view
         {
             try
             {
-                if (dgvPesquisa.RowCount > 0)
+                if (dgvPesquisa.CurrentRow != null)
                 {
                     // Column 0 is the hidden id_for_cli column. The full record is reloaded by
                     // that id, not taken from the grid cells.

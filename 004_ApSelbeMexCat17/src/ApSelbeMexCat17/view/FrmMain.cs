@@ -107,6 +107,8 @@ namespace ApSelbeMexCat17.view
         /// </summary>
         private void selecionaPeriodo()
         {
+            EnumMes mesAnterior = PeriodoSelecionado.Mes;
+            int anoAnterior = PeriodoSelecionado.Ano;
             try
             {
                 if (cmbEmpresa.SelectedValue == null)
@@ -121,8 +123,6 @@ namespace ApSelbeMexCat17.view
                     return;
                 }
 
-                EnumMes mesAnterior = PeriodoSelecionado.Mes;
-                int anoAnterior = PeriodoSelecionado.Ano;
                 PeriodoSelecionado.Mes = (EnumMes)cmbMes.SelectedItem;
                 PeriodoSelecionado.Ano = (int)nudAno.Value;
                 RegistroBll registroBll = new RegistroBll();
@@ -149,6 +149,8 @@ namespace ApSelbeMexCat17.view
             }
             catch (Exception ex)
             {
+                PeriodoSelecionado.Mes = mesAnterior;
+                PeriodoSelecionado.Ano = anoAnterior;
                 Util.msnErro(ex.Message);
             }
             finally

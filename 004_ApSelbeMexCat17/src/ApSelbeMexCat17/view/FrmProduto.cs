@@ -212,7 +212,7 @@ namespace ApSelbeMexCat17.view
         {
             try
             {
-                if (dgvPesquisa.RowCount > 0)
+                if (dgvPesquisa.CurrentRow != null)
                 {
                     // Column 0 holds the hidden product id; the null check skips a row whose id
                     // cell is empty.

@@ -230,7 +230,7 @@ namespace ApSelbeMexCat17.view
         {
             try
             {
-                if (dgvPesquisa.RowCount > 0)
+                if (dgvPesquisa.CurrentRow != null)
                 {
                     if (dgvPesquisa.CurrentRow.Cells[0].Value != null)
                     {

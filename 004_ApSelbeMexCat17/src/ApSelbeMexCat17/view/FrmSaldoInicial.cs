@@ -222,7 +222,7 @@ namespace ApSelbeMexCat17.view{
 
         private void selecionaObjeto(){
             try{
-                if (this.dgvPesquisa.RowCount > 0){
+                if (this.dgvPesquisa.CurrentRow != null){
                     // Rows without an id value, such as the totals row, keep the previous
                     // selection.
                     if (this.dgvPesquisa.CurrentRow.Cells[0].Value != null)

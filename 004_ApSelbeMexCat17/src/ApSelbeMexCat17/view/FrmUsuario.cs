@@ -195,7 +195,7 @@ namespace ApSelbeMexCat17.view
             try
             {
                 UsuarioBll usuarioBll = new UsuarioBll();
-                if (dgvPesquisa.RowCount > 0)
+                if (dgvPesquisa.CurrentRow != null)
                 {
                     if (dgvPesquisa.CurrentRow.Cells[0].Value != null)
                     {
