@@ -8,17 +8,20 @@ namespace Tests
 {
     /// <summary>
     /// Drives forms as a user would under Xvfb: pumps their events, and answers the modal windows
-    /// they open (message boxes, report windows) by closing them, after keeping their text.
+    /// they open (message boxes, report windows) by closing them, after keeping their text, and
+    /// keeps the errors their events throw.
     /// </summary>
     public sealed class Tela : IDisposable
     {
         private readonly Timer timer = new Timer();
         public readonly List<string> Mensagens = new List<string>();
         public readonly List<Form> Modais = new List<Form>();
+        public readonly List<Exception> Erros = new List<Exception>();
         public Func<Form, bool> AoAbrirModal = f => true;
 
         public Tela()
         {
+            Application.ThreadException += registraErro;
             timer.Interval = 50;
             timer.Tick += (s, e) => fechaModais();
             timer.Start();
@@ -54,8 +57,14 @@ namespace Tests
             return (T)pai.Controls.Find(nome, true).Single();
         }
 
+        private void registraErro(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+            Erros.Add(e.Exception);
+        }
+
         public void Dispose()
         {
+            Application.ThreadException -= registraErro;
             timer.Stop();
             timer.Dispose();
         }

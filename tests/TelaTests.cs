@@ -43,6 +43,12 @@ namespace Tests
                     Tela.Espera(() => false, 0);
                     Form aberta = principal.MdiChildren.Single(x => x.GetType() == tipo);
                     Assert.True(aberta.Visible, tipo.Name);
+                    if (aberta is ApSelbeMexCat17.view.generico.FrmGenericoCadastroPadrao)
+                    {
+                        ((ApSelbeMexCat17.view.generico.FrmGenericoCadastroPadrao)aberta).pesquisar();
+                        Tela.Espera(() => false, 1);
+                    }
+                    Assert.True(tela.Erros.Count == 0, tipo.Name + ": " + string.Join(" | ", tela.Erros));
                     Assert.True(tela.Mensagens.Count == 0, tipo.Name + ": " + string.Join(" | ", tela.Mensagens));
                     aberta.Close();
                 }

@@ -549,6 +549,8 @@ namespace ZalvoVio.entity
             dataGridView.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
             dataGridView.ColumnHeadersHeight = 25;
             dataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            // The cells' font is the grid's: Mono does not fill a style's missing font in.
+            dataGridViewCellStyle3.Font = dataGridView.Font;
             dataGridView.DefaultCellStyle = dataGridViewCellStyle3;
             dataGridView.EnableHeadersVisualStyles = false;
             dataGridView.RowHeadersVisible = false;

@@ -186,9 +186,9 @@ namespace ApSelbeMexCat17.view{
                 // Rows.Count includes the new-row placeholder enabled above, so this is true even
                 // when the query returned nothing and a totals row of zeros is still added.
                 if (this.dgvPesquisa.Rows.Count > 0){
-                    // The totals row leaves the id cell empty, so selecting it does not replace
+                    // The totals row leaves the id cell null, so selecting it does not replace
                     // objSelecionado (see the null check in selecionaObjeto).
-                    this.dgvPesquisa.Rows.Add("",
+                    this.dgvPesquisa.Rows.Add(null,
                                                "",
                                                "",
                                                "TOTAIS:",
