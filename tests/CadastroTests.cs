@@ -70,6 +70,9 @@ namespace Tests
             Assert.True(UsuarioBll.logaUsuario("operador", "segredo"));
             int id = UsuarioBll.getUsuarioLogado().UsuarioId;
             Assert.Equal("OPERADOR", usuarioBll.GetById(id).Nome);
+            Assert.Equal(id, usuarioBll.Get(new Usuario() { Nome = "OPERA" }).Single().UsuarioId);
+            usuarioBll.Salvar(new Usuario() { Nome = "OUTRO", Login = "operador", Senha = "x", SenhaComparacao = "x", StatusUsuario = EnumStatusAtivoInativo.A });
+            Assert.Equal("LOGIN já cadastrado !", RetornaInconsistencia.mensagem);
             UsuarioBll.logaUsuario("admin", "admin");
             usuarioBll.Excluir(id);
             Assert.Null(usuarioBll.GetById(id));

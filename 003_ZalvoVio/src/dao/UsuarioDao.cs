@@ -114,7 +114,8 @@ namespace ZalvoVio.dao
                 {
                     filtro += string.Format(filtro == "" ? " where u.senha = '{0}'" : " and u.senha = '{0}'", Util.criptografar(obj.Senha));
                 }
-                filtro += string.Format(filtro == "" ? " where u.st_usuario = '{0}'" : " and u.st_usuario = '{0}'", obj.StatusUsuario);
+                if (obj.StatusUsuario == enumerators.EnumStatusAtivoInativo.A || obj.StatusUsuario == enumerators.EnumStatusAtivoInativo.I)
+                    filtro += string.Format(filtro == "" ? " where u.st_usuario = '{0}'" : " and u.st_usuario = '{0}'", obj.StatusUsuario);
             }
 
             using (_db = new Cat17Context())
