@@ -129,6 +129,26 @@ namespace Tests
         }
 
         [Fact]
+        public void ArquivoMagneticoDoPeriodoComSeusRegistros()
+        {
+            empresaComMovimento();
+            try
+            {
+                new SaldoInicialBll();
+                Util.caminhoAplicacao = Path.GetTempPath();
+                new GerarArquivoMagneticoBll().montaArquivoMagentico("");
+                string[] linhas = File.ReadAllLines(Path.Combine(Path.GetTempPath(), "Magnetico", "36925814000184_042024.txt"));
+                Assert.StartsWith("01", linhas.First());
+                Assert.Contains(linhas, x => x.StartsWith("02") && x.Contains("CALC1"));
+                Assert.StartsWith("06", linhas.Last());
+            }
+            finally
+            {
+                Banco.Prepara();
+            }
+        }
+
+        [Fact]
         public void PlanilhaDoProdutoMostraOCalculoDoPeriodo()
         {
             empresaComMovimento();
