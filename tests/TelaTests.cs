@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Linq;
@@ -126,6 +127,48 @@ namespace Tests
             {
                 Banco.Prepara();
             }
+        }
+
+        [Fact]
+        public void ExclusaoDeUmaImportacaoApagaSeusRegistrosECancelaOLog()
+        {
+            System.Threading.Thread.Sleep(1100);
+            LogCadastroBll.geraLoteImportacao();
+            string lote = LogCadastroBll.getLoteImportacao();
+            EquipamentoEcfBll ecfBll = new EquipamentoEcfBll();
+            ecfBll.Salvar(new EquipamentoEcf() { EmpresaId = PeriodoSelecionado.EmpresaId, NumeroFabricacao = "EXCLUSAO", NumeroPdv = 9, Descricao = "CAIXA 9" });
+            EquipamentoEcf ecf = ecfBll.Get(null).First(x => x.NumeroPdv == 9);
+            new ReducaoZBll().InsertMassa(new List<ReducaoZ>() { new ReducaoZ() { EquipamentoECF = ecf, DataEmissao = DateTime.Now.Date, NumeroOrdemInicio = 1, NumeroOrdemFim = 2, NumeroContadorReducaoZ = 901, ValorTotalizadorDiaInicio = 1, ValorTotalizadorDiaFim = 2, NumeroLogCadastro = lote } });
+            LogCadastroBll logCadastroBll = new LogCadastroBll();
+            logCadastroBll.insert(new LogCadastro() { DataImportacao = DateTime.Now.Date, HoraImportacao = "10:00", NomeArquivo = "reducao_z.txt", QuantidadeRegistroTotal = 1, QuantidadeRegistrosCorretos = 1, TipoImportacao = EnumTipoImportacao.ReducaoZ, NumeroLog = lote, EmpresaId = PeriodoSelecionado.EmpresaId, AnoMesReferencia = PeriodoSelecionado.AnoMesReferencia, TipoCadastro = EnumTipoCadastro.Importacao, UsuarioImportacao = { UsuarioId = 1 } });
+            LogCadastro log = logCadastroBll.getListObjeto(new LogCadastro() { NumeroLog = lote, TipoImportacao = EnumTipoImportacao.ReducaoZ }).Single();
+
+            using (Tela tela = new Tela())
+            using (FrmImportacaoExclusao exclusao = new FrmImportacaoExclusao())
+            {
+                tela.AoAbrirModal = form =>
+                {
+                    TextBox motivo = form.Controls.OfType<TextBox>().FirstOrDefault();
+                    if (form is ZalvoVio.view.FrmInputMessageBox)
+                    {
+                        motivo.Text = "importado por engano";
+                        form.Controls.OfType<Button>().Single(x => x.Text == "Salvar").PerformClick();
+                        return false;
+                    }
+                    form.DialogResult = DialogResult.Yes;
+                    return true;
+                };
+                exclusao.Show();
+                Tela.Espera(() => false, 0);
+                exclusao.pesquisar(lote);
+                exclusao.selecionaObjeto(log.LogCadastroId);
+                exclusao.excluir();
+                Tela.Espera(() => false, 1);
+            }
+            Assert.Empty(new ReducaoZBll().Get(null).Where(x => x.NumeroContadorReducaoZ == 901));
+            LogCadastro cancelado = logCadastroBll.getObjeto(log.LogCadastroId);
+            Assert.Equal(EnumSimNao.Sim, cancelado.EstaCancelado);
+            Assert.Equal("importado por engano", cancelado.MotivoExclusao);
         }
 
         [Fact]
