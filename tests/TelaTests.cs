@@ -172,6 +172,23 @@ namespace Tests
         }
 
         [Fact]
+        public void RegistroManualRecusaChaveQueNaoConfereEContinuaDemo()
+        {
+            using (Tela tela = new Tela())
+            using (FrmRegistroManual registro = new FrmRegistroManual())
+            {
+                registro.Show();
+                Tela.Espera(() => false, 0);
+                Tela.Controle<TextBox>(registro, "txtChave").Text = "Zz9Yy8Xx7";
+                Tela.Controle<Button>(registro, "btnSalvar").PerformClick();
+                Tela.Espera(() => tela.Mensagens.Count > 0, 5);
+                Assert.Equal(new[] { "Registro Inválido" }, tela.Mensagens);
+            }
+            Assert.Equal(EnumSimNao.Sim, new RegistroBll().getRegistroDemo());
+            Assert.Equal(0, Banco.Contagem("select count(*) from registro"));
+        }
+
+        [Fact]
         public void ArquivoMagneticoDoPeriodoComSeusRegistros()
         {
             empresaComMovimento();
