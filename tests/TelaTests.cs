@@ -189,6 +189,43 @@ namespace Tests
         }
 
         [Fact]
+        public void ProdutosNegativosListaASaidaSemSaldo()
+        {
+            EmpresaBll empresaBll = new EmpresaBll();
+            empresaBll.Salvar(Banco.NovaEmpresa("98765432000198"));
+            Empresa empresa = empresaBll.Get(new Empresa() { Cnpj = "98765432000198" }).Single();
+            empresaBll.desbloqueiaCnpj(empresa.EmpresaId);
+            Banco.SelecionaPeriodo(empresa.EmpresaId, 4, 2024);
+            try
+            {
+                Produto produto = Banco.Produto("NEG1");
+                new SaldoInicialBll().Salvar(new SaldoInicial() { EmpresaId = empresa.EmpresaId, Produto = produto, QuantidadeProduto = 1, ValorBaseIcms = 10, ValorBaseOpPropria = 10, DataSaldo = new DateTime(2024, 3, 31), NumeroLogCadastro = LogCadastroBll.getLoteImportacao() });
+                NotaSaida saida = new NotaSaida() { EmpresaId = empresa.EmpresaId, Serie = 1, NumeroNota = 88, DataEmissao = new DateTime(2024, 4, 12), ForCli = Banco.Diversos("SP"), Especie = EnumEspecie.NFe };
+                saida.Itens.Add(new NotaSaidaItem() { Produto = produto, Cfop = Banco.Cfop(5405, 2), QuantidadeProduto = 3, ValorBaseCalculoSaida = 30 });
+                new NfSaidaBll().Salvar(saida);
+                new SaldoInicialBll();
+
+                using (Tela tela = new Tela())
+                using (FrmProdutoNegativos negativos = new FrmProdutoNegativos())
+                {
+                    negativos.Show();
+                    negativos.preencheTodosNegativos(true);
+                    DataGridView grade = Tela.Controle<DataGridView>(negativos, "dgvProdutoNegativos");
+                    Tela.Espera(() => grade.Rows.Count > 0, 30);
+                    DataGridViewRow linha = grade.Rows.Cast<DataGridViewRow>().Single(x => !x.IsNewRow);
+                    Assert.Equal("Saída", linha.Cells[1].Value);
+                    Assert.Equal(88m, linha.Cells[4].Value);
+                    Assert.Equal("NEG1", linha.Cells[7].Value);
+                    Assert.Equal(-2m, (decimal)linha.Cells[8].Value);
+                }
+            }
+            finally
+            {
+                Banco.Prepara();
+            }
+        }
+
+        [Fact]
         public void ArquivoMagneticoDoPeriodoComSeusRegistros()
         {
             empresaComMovimento();
