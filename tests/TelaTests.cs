@@ -204,12 +204,12 @@ namespace Tests
                 saida.Itens.Add(new NotaSaidaItem() { Produto = produto, Cfop = Banco.Cfop(5405, 2), QuantidadeProduto = 3, ValorBaseCalculoSaida = 30 });
                 new NfSaidaBll().Salvar(saida);
                 new SaldoInicialBll();
+                ZalvoVio.dao.bll.CalculoProdutoBll.limpaTodasListas();
 
                 using (Tela tela = new Tela())
                 using (FrmProdutoNegativos negativos = new FrmProdutoNegativos())
                 {
                     negativos.Show();
-                    negativos.preencheTodosNegativos(true);
                     DataGridView grade = Tela.Controle<DataGridView>(negativos, "dgvProdutoNegativos");
                     Tela.Espera(() => grade.Rows.Count > 0, 30);
                     DataGridViewRow linha = grade.Rows.Cast<DataGridViewRow>().Single(x => !x.IsNewRow);
