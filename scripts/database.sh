@@ -16,6 +16,11 @@ if [ ! -x /usr/sbin/fbguard ] || ! command -v isql-fb >/dev/null; then
 fi
 
 listening() { (exec 3<>/dev/tcp/127.0.0.1/3050) 2>/dev/null; }
+# A server started by the package's own install has another SYSDBA password: restart it with ours.
+if listening && ! fbsvcmgr localhost/3050:service_mgr -user SYSDBA -password "$password" -info_server_version >/dev/null 2>&1; then
+  /etc/init.d/firebird3.0 stop
+  for _ in $(seq 30); do listening || break; sleep 1; done
+fi
 if ! listening; then
   printf "create or alter user SYSDBA password '%s';\ncommit;\n" "$password" |
     isql-fb -q -user SYSDBA /var/lib/firebird/3.0/system/security3.fdb
