@@ -28,6 +28,14 @@ namespace Tests
         [Fact]
         public void CadaTelaAbreDentroDaJanelaPrincipal()
         {
+            // Rows for the search grids to show.
+            NfEntradaBll nfEntradaBll = new NfEntradaBll();
+            if (nfEntradaBll.Get(new NotaEntrada() { Numero = 4999 }).Count == 0)
+            {
+                NotaEntrada nota = new NotaEntrada() { EmpresaId = PeriodoSelecionado.EmpresaId, Serie = 1, Numero = 4999, DataEmissao = DateTime.Now.Date, ForCli = Banco.Diversos("SP") };
+                nota.Itens.Add(new NotaEntradaItem() { Produto = Banco.Produto("TELA1"), Cfop = Banco.Cfop(1403, 1), QuantidadeProduto = 1, ValorBaseCalcSt = 1, ValorBaseOpPropria = 1 });
+                nfEntradaBll.Salvar(nota);
+            }
             using (Tela tela = new Tela())
             using (FrmMain principal = new FrmMain())
             {
@@ -45,10 +53,15 @@ namespace Tests
                     Form aberta = principal.MdiChildren.Single(x => x.GetType() == tipo);
                     Assert.True(aberta.Visible, tipo.Name);
                     if (aberta is ApSelbeMexCat17.view.generico.FrmGenericoCadastroPadrao)
-                    {
                         ((ApSelbeMexCat17.view.generico.FrmGenericoCadastroPadrao)aberta).pesquisar();
-                        Tela.Espera(() => false, 1);
+                    if (aberta is ApSelbeMexCat17.view.generico.FrmGenericoMestreDetalhe)
+                    {
+                        // The search goes on after its awaits: the rows come before the form closes.
+                        DataGridView mestre = Tela.Controle<DataGridView>(aberta, "dgvMestre");
+                        ((ApSelbeMexCat17.view.generico.FrmGenericoMestreDetalhe)aberta).pesquisarMestre();
+                        Tela.Espera(() => mestre.Rows.Count > 0, tipo == typeof(FrmNfEntrada) ? 30 : 3);
                     }
+                    Tela.Espera(() => false, 1);
                     Assert.True(tela.Erros.Count == 0, tipo.Name + ": " + string.Join(" | ", tela.Erros));
                     Assert.True(tela.Mensagens.Count == 0, tipo.Name + ": " + string.Join(" | ", tela.Mensagens));
                     aberta.Close();

@@ -607,6 +607,8 @@ namespace ApSelbeMexCat17.view
         /// copied.
         /// </summary>
         private void dgvNf_SelectionChanged(object sender, EventArgs e) {
+            // Mono raises SelectionChanged while the closed form disposes its grids.
+            if (Disposing || IsDisposed) return;
             selecionaDetalhesPesquisa();
             selecionarMestre();
         }//fim dgvNf_SelectionChanged

@@ -847,6 +847,8 @@ namespace ApSelbeMexCat17.view
         /// </summary>
         private void dgvNf_SelectionChanged(object sender, EventArgs e)
         {
+            // Mono raises SelectionChanged while the closed form disposes its grids.
+            if (Disposing || IsDisposed) return;
             selecionaDetalhesPesquisa();
             selecionarMestre();
         }
