@@ -45,19 +45,26 @@ namespace Tests
         {
             Assert.True(UsuarioBll.logaUsuario("admin", "admin"));
             if (EmpresaId == 0)
-            {
-                EmpresaBll empresaBll = new EmpresaBll();
-                Empresa empresa = empresaBll.Get(new Empresa() { Cnpj = "11222333000181" }).FirstOrDefault();
-                if (empresa == null)
-                {
-                    empresaBll.Salvar(NovaEmpresa("11222333000181"));
-                    Assert.True(RetornaInconsistencia.retorno, RetornaInconsistencia.mensagem);
-                    empresa = empresaBll.Get(new Empresa() { Cnpj = "11222333000181" }).First();
-                }
-                empresaBll.desbloqueiaCnpj(empresa.EmpresaId);
-                EmpresaId = empresa.EmpresaId;
-            }
+                EmpresaId = EmpresaLiberada("11222333000181").EmpresaId;
             SelecionaPeriodo(EmpresaId, DateTime.Now.Month, DateTime.Now.Year);
+        }
+
+        /// <summary>
+        /// The company of the CNPJ, saved the first time (it starts locked) and released by the
+        /// program's own release.
+        /// </summary>
+        public static Empresa EmpresaLiberada(string cnpj)
+        {
+            EmpresaBll empresaBll = new EmpresaBll();
+            Empresa empresa = empresaBll.Get(new Empresa() { Cnpj = cnpj }).SingleOrDefault();
+            if (empresa == null)
+            {
+                empresaBll.Salvar(NovaEmpresa(cnpj));
+                Assert.True(RetornaInconsistencia.retorno, RetornaInconsistencia.mensagem);
+                empresa = empresaBll.Get(new Empresa() { Cnpj = cnpj }).Single();
+            }
+            empresaBll.desbloqueiaCnpj(empresa.EmpresaId);
+            return empresa;
         }
 
         public static void SelecionaPeriodo(int empresaId, int mes, int ano)

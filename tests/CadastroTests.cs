@@ -183,10 +183,7 @@ namespace Tests
         [Fact]
         public void DemoRecusaATrigesimaPrimeiraNotaDoAno()
         {
-            EmpresaBll empresaBll = new EmpresaBll();
-            empresaBll.Salvar(Banco.NovaEmpresa("74185296000107"));
-            Empresa empresa = empresaBll.Get(new Empresa() { Cnpj = "74185296000107" }).Single();
-            empresaBll.desbloqueiaCnpj(empresa.EmpresaId);
+            Empresa empresa = Banco.EmpresaLiberada("74185296000107");
             Banco.SelecionaPeriodo(empresa.EmpresaId, DateTime.Now.Month, DateTime.Now.Year);
             try
             {

@@ -25,12 +25,7 @@ namespace Tests
         {
             Banco.Prepara();
             if (empresaId == 0)
-            {
-                EmpresaBll empresaBll = new EmpresaBll();
-                empresaBll.Salvar(Banco.NovaEmpresa("45612378000184"));
-                empresaId = empresaBll.Get(new Empresa() { Cnpj = "45612378000184" }).Single().EmpresaId;
-                empresaBll.desbloqueiaCnpj(empresaId);
-            }
+                empresaId = Banco.EmpresaLiberada("45612378000184").EmpresaId;
         }
 
         static string arquivo(string nome, params string[] linhasAMais)

@@ -93,15 +93,8 @@ namespace Tests
         /// </summary>
         static void empresaComMovimento()
         {
-            EmpresaBll empresaBll = new EmpresaBll();
-            Empresa empresa = empresaBll.Get(new Empresa() { Cnpj = "36925814000184" }).SingleOrDefault();
-            bool nova = empresa == null;
-            if (nova)
-            {
-                empresaBll.Salvar(Banco.NovaEmpresa("36925814000184"));
-                empresa = empresaBll.Get(new Empresa() { Cnpj = "36925814000184" }).Single();
-                empresaBll.desbloqueiaCnpj(empresa.EmpresaId);
-            }
+            bool nova = new EmpresaBll().Get(new Empresa() { Cnpj = "36925814000184" }).Count == 0;
+            Empresa empresa = Banco.EmpresaLiberada("36925814000184");
             Banco.SelecionaPeriodo(empresa.EmpresaId, 4, 2024);
             if (nova)
             {
@@ -204,10 +197,7 @@ namespace Tests
         [Fact]
         public void ProdutosNegativosListaASaidaSemSaldo()
         {
-            EmpresaBll empresaBll = new EmpresaBll();
-            empresaBll.Salvar(Banco.NovaEmpresa("98765432000198"));
-            Empresa empresa = empresaBll.Get(new Empresa() { Cnpj = "98765432000198" }).Single();
-            empresaBll.desbloqueiaCnpj(empresa.EmpresaId);
+            Empresa empresa = Banco.EmpresaLiberada("98765432000198");
             Banco.SelecionaPeriodo(empresa.EmpresaId, 4, 2024);
             try
             {
