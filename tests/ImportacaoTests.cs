@@ -101,7 +101,7 @@ namespace Tests
                 linha("forcli.txt", 206, "11222333000182"), "CNPJ já inválido", new ForCliBll().insertMassa, EnumTipoImportacao.Cliente_Fornecedor));
         }
 
-        static List<SaldoInicial> saldos()
+        internal static List<SaldoInicial> saldos()
         {
             produtos();
             return umaVez("saldo", 3, () => importa(new ArquivoImportacaoSaldoInicial(), "saldo_inicial.txt",
@@ -118,7 +118,7 @@ namespace Tests
             });
         }
 
-        static List<NotaEntrada> notasDeEntrada()
+        internal static List<NotaEntrada> notasDeEntrada()
         {
             produtos();
             clientesFornecedores();
@@ -132,7 +132,7 @@ namespace Tests
                 }, EnumTipoImportacao.NF_Entrada));
         }
 
-        static List<NotaSaida> notasDeSaida()
+        internal static List<NotaSaida> notasDeSaida()
         {
             produtos();
             reducoes();

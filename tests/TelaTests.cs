@@ -229,17 +229,36 @@ namespace Tests
         }
 
         [Fact]
-        public void ArquivoMagneticoDoPeriodoComSeusRegistros()
+        public void ArquivoMagneticoDoPeriodoComCupomEcf()
         {
-            empresaComMovimento();
+            // The samples imported: opening balance in 03/2024; invoices, a Z reduction and its
+            // ECF coupon in 04/2024, the period selected.
+            new ImportacaoTests();
+            ImportacaoTests.saldos();
+            ImportacaoTests.notasDeEntrada();
+            ImportacaoTests.notasDeSaida();
             try
             {
                 new SaldoInicialBll();
+                ZalvoVio.dao.bll.CalculoProdutoBll.limpaTodasListas();
                 Util.caminhoAplicacao = Path.GetTempPath();
-                new GerarArquivoMagneticoBll().montaArquivoMagentico("");
-                string[] linhas = File.ReadAllLines(Path.Combine(Path.GetTempPath(), "Magnetico", "36925814000184_042024.txt"));
+                using (Tela tela = new Tela())
+                using (FrmArquivoMagnetico magnetico = new FrmArquivoMagnetico())
+                {
+                    magnetico.Show();
+                    Tela.Espera(() => false, 0);
+                    Tela.Controle<Button>(magnetico, "btnCalcularGerarArquivoMagnetico").PerformClick();
+                    Tela.Espera(() => tela.Mensagens.Count > 0, 60);
+                    Assert.True(tela.Mensagens.First().StartsWith("Arquivo Magnético gerado com sucesso"), string.Join(" | ", tela.Mensagens));
+                }
+                string[] linhas = File.ReadAllLines(Path.Combine(Path.GetTempPath(), "Magnetico", "45612378000184_042024.txt"));
                 Assert.StartsWith("01", linhas.First());
-                Assert.Contains(linhas, x => x.StartsWith("02") && x.Contains("CALC1"));
+                Assert.Contains(linhas, x => x.StartsWith("02") && x.Contains("PROD001"));
+                // The coupon of Z reduction 123, ECF 001: model 2D, tax status F, and its product.
+                Assert.Contains("03M20240415001010100011204567" + "2D" + "000001000050000123" + "0000000010000000" + "0000000015000000", linhas);
+                Assert.Contains("03A20240415001" + "F   " + "000005000000", linhas);
+                Assert.Contains("03P20240415001" + "0000000001000" + "0000000001500" + "0000000000800" + "PROD002       ", linhas);
+                Assert.Equal("060300000000000003", linhas[linhas.Length - 4]);
                 Assert.StartsWith("06", linhas.Last());
             }
             finally

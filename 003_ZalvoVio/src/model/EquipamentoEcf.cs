@@ -10,8 +10,10 @@ namespace ZalvoVio.model
         public string NumeroFabricacao { get; set; }
         public int NumeroPdv { get; set; }
         public string Descricao { get; set; }
-        public string ModeloCupomFiscal { get; set; }
-        public string SituacaoTributariaAliquota { get; set; }
+        // Magnetic file 03M and 03A: a coupon issued by an ECF printer is document model 2D, and
+        // its goods are all under substituição tributária (F).
+        public string ModeloCupomFiscal { get; set; } = "2D";
+        public string SituacaoTributariaAliquota { get; set; } = "F";
 
         public override string ToString()
         {
