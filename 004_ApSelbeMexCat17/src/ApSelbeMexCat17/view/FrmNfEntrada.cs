@@ -109,6 +109,7 @@ namespace ApSelbeMexCat17.view
             base.incluirMestre();
             // Id 0 marks a new invoice to Salvar; alterarMestre only allows ids above zero.
             txtId.Text = "0";
+            lstDetalhesCadastro = new List<NotaEntradaItem>();
             // A new invoice starts on the first day of the selected reference period.
             cdtEmissao.Value = PeriodoSelecionado.PrimeiroDiaReferencia;
             if(cdtEmissao.CanFocus) {

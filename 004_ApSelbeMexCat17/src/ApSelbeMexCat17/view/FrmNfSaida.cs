@@ -172,6 +172,7 @@ namespace ApSelbeMexCat17.view
             base.incluirMestre();
             // Id "0" marks a new note; salvarMestre parses it into NotaSaidaId.
             txtId.Text = "0";
+            lstDetalhesCadastro = new List<NotaSaidaItem>();
             cdtEmissao.Value = PeriodoSelecionado.PrimeiroDiaReferencia;
             if (cdtEmissao.CanFocus)
             {

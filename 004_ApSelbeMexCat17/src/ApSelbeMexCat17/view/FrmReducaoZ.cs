@@ -44,6 +44,8 @@ namespace ApSelbeMexCat17.view
         public void PreencherMeses()
         {
             cmbMes.DataSource = Enum.GetValues(typeof(EnumMes));
+            // No month is chosen until the user picks one, so the search lists all by default.
+            cmbMes.SelectedItem = null;
         }
 
         public void PreencherEquipamentosECfs()

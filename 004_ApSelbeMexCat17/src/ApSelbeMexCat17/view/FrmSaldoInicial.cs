@@ -42,6 +42,9 @@ namespace ApSelbeMexCat17.view{
             base.incluir();
 
             this.txtId.Text = "0";
+            // After a save or a delete, or with no row selected, there is no record to hold the
+            // product looked up.
+            objSelecionado = objSelecionado ?? new SaldoInicial();
             // New balances default to the last reference day of the selected period.
             this.cdtSaldoProduto.Value = PeriodoSelecionado.UltimoDiaReferencia;
             this.txtCdProduto.Enabled = true;
