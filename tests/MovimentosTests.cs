@@ -99,8 +99,8 @@ namespace Tests
         public void ReducaoZSalvaELocalizadaPorTodos()
         {
             EquipamentoEcfBll ecfBll = new EquipamentoEcfBll();
-            if (!ecfBll.Get(null).Any(x => x.NumeroPdv == 7))
-                ecfBll.Salvar(new EquipamentoEcf() { EmpresaId = PeriodoSelecionado.EmpresaId, NumeroFabricacao = "MOVIMENTO7", NumeroPdv = 7, Descricao = "CAIXA 7" });
+            if (!ecfBll.Get(null).Any(x => x.NumeroPdv == 8))
+                ecfBll.Salvar(new EquipamentoEcf() { EmpresaId = PeriodoSelecionado.EmpresaId, NumeroFabricacao = "MOVIMENTO8", NumeroPdv = 8, Descricao = "CAIXA 8" });
             using (Tela tela = new Tela())
             using (FrmReducaoZ reducao = new FrmReducaoZ())
             {
@@ -114,7 +114,7 @@ namespace Tests
                 Tela.Controle<TextBox>(reducao, "txtNrOrdemFim").Text = "9";
                 Tela.Controle<TextBox>(reducao, "txtVlTotalDiaInicio").Text = "100";
                 Tela.Controle<TextBox>(reducao, "txtVlTotalDiaFim").Text = "150";
-                Tela.Controle<ComboBox>(reducao, "cmbEqECF").SelectedValue = ecfBll.Get(null).First(x => x.NumeroPdv == 7).EquipamentoEcfId;
+                Tela.Controle<ComboBox>(reducao, "cmbEqECF").SelectedValue = ecfBll.Get(null).First(x => x.NumeroPdv == 8).EquipamentoEcfId;
                 reducao.salvar();
                 Tela.Espera(() => false, 1);
                 Assert.Contains(grade.Rows.Cast<DataGridViewRow>(), x => x.Cells[7].Value.ToString() == "7001");

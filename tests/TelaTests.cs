@@ -189,6 +189,8 @@ namespace Tests
                 Tela.Controle<Button>(registro, "btnSalvar").PerformClick();
                 Tela.Espera(() => tela.Mensagens.Count > 0, 5);
                 Assert.Equal(new[] { "Registro Inválido" }, tela.Mensagens);
+                // The ID the key is checked against is made from the chosen company's CNPJ.
+                Assert.Equal(PeriodoSelecionado.CnpjEmpresa, Tela.Controle<MaskedTextBox>(registro, "txtCnpj").Text);
             }
             Assert.Equal(EnumSimNao.Sim, new RegistroBll().getRegistroDemo());
             Assert.Equal(0, Banco.Contagem("select count(*) from registro"));
@@ -306,23 +308,38 @@ namespace Tests
         }
 
         [Fact]
-        public void ExcelDaImportacaoLevaAsLinhasIncorretas()
+        public void ExportacoesDaImportacaoLevamAsLinhasIncorretas()
         {
-            string caminho = Path.Combine(Path.GetTempPath(), "produtos_excel.txt");
-            File.WriteAllLines(caminho, new[] { "PRODX1        22021000     ALIQUOTA ERRADA                                                                                     017000UN 0101202431122099" });
+            string reducaoZ = "000123000001000050000000001000000000000015000015042024XX091010100011204567";
+            string nfe = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "nf_saida.txt"))[0];
+            nfe = nfe.Substring(0, 43) + "PRODX2        " + nfe.Substring(57);
             using (Tela tela = new Tela())
             using (FrmImportacao importacao = new FrmImportacao())
             {
                 importacao.Show();
                 Tela.Espera(() => false, 0);
-                Tela.Controle<ComboBox>(importacao, "cmbTipoImportacao").SelectedItem = EnumTipoImportacao.Produto;
-                OpenFileDialog dialogo = (OpenFileDialog)typeof(FrmImportacao).GetField("openFileDialog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(importacao);
-                dialogo.FileName = caminho;
-                typeof(FrmImportacao).GetMethod("selecionaArquivo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(importacao, null);
-                Tela.Controle<Button>(importacao, "btnVerificarArquivo").PerformClick();
                 DataGridView incorretos = Tela.Controle<DataGridView>(importacao, "dgvIncorretos");
-                Tela.Espera(() => incorretos.Rows.Count > 0 && Tela.Controle<Button>(importacao, "btnExcel").Enabled);
+                Func<EnumTipoImportacao, string, string> verifica = (tipo, linha) =>
+                {
+                    string caminho = Path.Combine(Path.GetTempPath(), tipo + "_exportacao.txt");
+                    File.WriteAllLines(caminho, new[] { linha });
+                    Tela.Controle<ComboBox>(importacao, "cmbTipoImportacao").SelectedItem = tipo;
+                    OpenFileDialog dialogo = (OpenFileDialog)typeof(FrmImportacao).GetField("openFileDialog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(importacao);
+                    dialogo.FileName = caminho;
+                    typeof(FrmImportacao).GetMethod("selecionaArquivo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(importacao, null);
+                    Tela.Controle<Button>(importacao, "btnVerificarArquivo").PerformClick();
+                    Tela.Espera(() => incorretos.Rows.Count > 0 && Tela.Controle<Button>(importacao, "btnExcel").Enabled);
+                    return caminho;
+                };
 
+                // The text file of the Z reductions' rejected lines.
+                string erros = verifica(EnumTipoImportacao.ReducaoZ, reducaoZ).Replace(".txt", "_Erro.txt");
+                File.Delete(erros);
+                Tela.Controle<Button>(importacao, "button1").PerformClick();
+                Assert.StartsWith(reducaoZ, File.ReadAllLines(erros).Single());
+
+                // The Excel sheet of the outgoing invoices' rejected lines: an NF-e has no Z reduction.
+                verifica(EnumTipoImportacao.NF_Saida, nfe);
                 TextWriter console = Console.Out;
                 StringWriter saida = new StringWriter();
                 Console.SetOut(saida);
@@ -335,9 +352,69 @@ namespace Tests
                     Console.SetOut(console);
                 }
                 string[] planilha = File.ReadAllLines(saida.ToString().Trim());
-                Assert.Equal(incorretos.Rows.Count + 1, planilha.Length);
-                Assert.Contains("PRODX1", planilha[1]);
-                Assert.Contains("Aliquota Inválida", planilha[1]);
+                Assert.Equal(2, planilha.Length);
+                Assert.Contains("PRODX2", planilha[1]);
+                Assert.Contains("Produto não cadastrado", planilha[1]);
+            }
+        }
+
+        [Fact]
+        public void PesquisaDeProdutosTodosListaCadaAliquota()
+        {
+            foreach (string aliquota in new[] { "12,00", "25,00" })
+            {
+                Produto produto = Banco.Produto("ALIQ" + aliquota.Substring(0, 2));
+                produto.ValorAliquotaIcms = decimal.Parse(aliquota);
+                new ProdutoBll().Salvar(produto);
+            }
+            Banco.Produto("ALIQ18");
+            using (Tela tela = new Tela())
+            using (FrmProduto produtos = new FrmProduto())
+            {
+                produtos.Show();
+                Tela.Espera(() => false, 0);
+                DataGridView grade = Tela.Controle<DataGridView>(produtos, "dgvPesquisa");
+                produtos.pesquisar();
+                Tela.Espera(() => grade.Rows.Count > 0, 10);
+                Tela.Espera(() => false, 1);
+                Assert.Equal(new ProdutoBll().Get(new Produto()).Count, grade.Rows.Count);
+                Assert.Equal(new[] { "12,000", "18,000", "25,000" }, grade.Rows.Cast<DataGridViewRow>().Select(x => x.Cells[4].Value.ToString()).Distinct().OrderBy(x => x));
+
+                // A rate chosen while editing is not the search's.
+                int todos = grade.Rows.Count;
+                produtos.incluir();
+                Tela.Controle<ComboBox>(produtos, "cmbVlAliqIcms").SelectedItem = "25,00";
+                produtos.cancelar();
+                produtos.pesquisar();
+                Tela.Espera(() => false, 1);
+                Assert.Equal(todos, grade.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void ExclusaoFiltraOsLotesPeloTipoEscolhido()
+        {
+            LogCadastroBll logCadastroBll = new LogCadastroBll();
+            foreach (EnumTipoImportacao tipo in new[] { EnumTipoImportacao.Produto, EnumTipoImportacao.ReducaoZ })
+                logCadastroBll.insert(new LogCadastro() { DataImportacao = DateTime.Now.Date, HoraImportacao = "11:00", NomeArquivo = tipo + ".txt", QuantidadeRegistroTotal = 1, QuantidadeRegistrosCorretos = 1, TipoImportacao = tipo, NumeroLog = "TIPO" + (int)tipo, EmpresaId = PeriodoSelecionado.EmpresaId, AnoMesReferencia = PeriodoSelecionado.AnoMesReferencia, TipoCadastro = EnumTipoCadastro.Importacao, UsuarioImportacao = { UsuarioId = 1 } });
+            using (Tela tela = new Tela())
+            using (FrmImportacaoExclusao exclusao = new FrmImportacaoExclusao())
+            {
+                exclusao.Show();
+                Tela.Espera(() => false, 0);
+                CheckedListBox filtros = Tela.Controle<CheckedListBox>(exclusao, "cklbConsulta");
+                filtros.SelectedIndex = 0;
+                filtros.SetItemChecked(0, true);
+                Tela.Espera(() => false, 0);
+                ComboBox tipos = Tela.Controle<ComboBox>(exclusao, "cmbTipoImportacao");
+                Assert.Equal(6, tipos.Items.Count);
+                tipos.SelectedItem = EnumTipoImportacao.ReducaoZ;
+                exclusao.pesquisar();
+                DataGridView grade = Tela.Controle<DataGridView>(exclusao, "dgvPesquisa");
+                List<string> lotes = grade.Rows.Cast<DataGridViewRow>().Where(x => x.Cells[0].Value != null).Select(x => x.Cells[1].Value.ToString()).ToList();
+                Assert.Contains("TIPO" + (int)EnumTipoImportacao.ReducaoZ, lotes);
+                Assert.DoesNotContain("TIPO" + (int)EnumTipoImportacao.Produto, lotes);
+                Assert.All(grade.Rows.Cast<DataGridViewRow>().Where(x => x.Cells[0].Value != null), x => Assert.Equal(EnumTipoImportacao.ReducaoZ, x.Cells[9].Value));
             }
         }
 

@@ -1274,6 +1274,10 @@ namespace ApSelbeMexCat17.view
                 {
                     this.arquivoNfSaida.gerarArquivoTextoComErros(nmArquivoTexto);
                 }
+                else if (ZalvoVio.enumerators.EnumTipoImportacao.ReducaoZ == (ZalvoVio.enumerators.EnumTipoImportacao)this.cmbTipoImportacao.SelectedValue)
+                {
+                    this.arquivoReducaoZ.gerarArquivoTextoComErros(nmArquivoTexto);
+                }
 
                 ZalvoVio.entity.Util.msnInformacao("Arquivo gerado com sucesso em: " + nmArquivoTexto);
                 // The trailing backslash makes Process.Start open the folder holding the error
@@ -1503,7 +1507,7 @@ namespace ApSelbeMexCat17.view
                     {
                         for (int col = 0; col < dgvIncorretos.Columns.Count; col++)
                         {
-                            excel.Cells[row + 2, col + 1] = dgvIncorretos.Rows[row].Cells[col].Value.ToString();
+                            excel.Cells[row + 2, col + 1] = Convert.ToString(dgvIncorretos.Rows[row].Cells[col].Value);
                             // Pumps messages after every cell so the waiting message keeps
                             // painting. It also lets other UI events run during the export.
                             System.Windows.Forms.Application.DoEvents();

@@ -123,6 +123,9 @@ namespace ApSelbeMexCat17.view
         {
             try
             {
+                // Its tab page is detached until its filter is checked: under Mono the combo binds
+                // only with the form's binding context.
+                cmbTipoImportacao.BindingContext = BindingContext;
                 cmbTipoImportacao.DataSource = Enum.GetValues(typeof(EnumTipoImportacao));
                 // An empty Text keeps the type filter inactive until the user picks a type.
                 cmbTipoImportacao.Text = string.Empty;

@@ -37,7 +37,10 @@ namespace ApSelbeMexCat17.view
         private void preencheCmbVlAliquotaIcms()
         {
             cmbVlAliqIcms.DataSource = ProdutoBll.getListVlAliquotaIcms();
-            cmbVlAliqIcmsPesquisa.DataSource = ProdutoBll.getListVlAliquotaIcms();
+            // A list of its own, so a rate chosen in the edit combo is not the search's; no rate
+            // filters the search until the user picks one.
+            cmbVlAliqIcmsPesquisa.DataSource = ProdutoBll.getListVlAliquotaIcms().ToArray();
+            cmbVlAliqIcmsPesquisa.SelectedItem = null;
 
         }
 

@@ -48,6 +48,8 @@ namespace ApSelbeMexCat17.view
             new MoveTela(lblTituloForm, this);            
             // Must run after InitializeComponent, since it writes into the controls it creates.
             preecheTela();
+            // Under Mono the CNPJ box drops its text when it sets its mask on creation.
+            Shown += (sender, e) => txtCnpj.Text = empresa.Cnpj;
         }
 
         public void preecheTela()
