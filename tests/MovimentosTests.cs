@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -32,32 +34,99 @@ namespace Tests
             using (FrmNfEntrada nf = new FrmNfEntrada())
             {
                 nf.Show();
-                ComboBox fornecedores = Tela.Controle<ComboBox>(nf, "cmbFornecedor"), cfops = Tela.Controle<ComboBox>(nf, "cmbCfop");
-                Tela.Espera(() => fornecedores.DataSource != null && cfops.DataSource != null);
-                foreach (string[] nota in new[] { new[] { "91001", "MOV1", "MOV2" }, new[] { "91002", "MOV1" } })
-                {
-                    nf.incluirMestre();
-                    Tela.Controle<TextBox>(nf, "txtNrNf").Text = nota[0];
-                    fornecedores.SelectedValue = fornecedor.ForCliId;
-                    foreach (string codigo in nota.Skip(1))
-                    {
-                        nf.incluirDetalhes();
-                        Tela.Controle<TextBox>(nf, "txtCdProduto").Text = codigo;
-                        typeof(FrmNfEntrada).GetMethod("localizaProduto", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(nf, null);
-                        cfops.SelectedValue = cfop.CfopId;
-                        Tela.Controle<TextBox>(nf, "txtQtdProduto").Text = "2";
-                        Tela.Controle<TextBox>(nf, "txtVlBaseCalcSt").Text = "20";
-                        Tela.Controle<TextBox>(nf, "txtVlBaseOpProp").Text = "10";
-                        nf.salvarDetalhes();
-                    }
-                    nf.salvarMestre();
-                    Tela.Espera(() => false, 1);
-                }
+                EntraNota(nf, "91001", fornecedor, cfop, "MOV1", "MOV2");
+                EntraNota(nf, "91002", fornecedor, cfop, "MOV1");
                 Assert.True(tela.Mensagens.Count == 0 && tela.Erros.Count == 0, string.Join(" | ", tela.Mensagens.Concat(tela.Erros.Select(x => x.ToString()))));
             }
             string itens = "select count(*) from nf_entrada_itens i join nf_entrada n on n.id = i.id_nf_entrada where n.id_empresa = {0} and n.nr_nota = {1}";
             Assert.Equal(2, Banco.Contagem(string.Format(itens, PeriodoSelecionado.EmpresaId, 91001)));
             Assert.Equal(1, Banco.Contagem(string.Format(itens, PeriodoSelecionado.EmpresaId, 91002)));
+        }
+
+        /// <summary>
+        /// One invoice entered through the screen as a user does: Incluir, the supplier, each
+        /// product found by its code with the CFOP and values, then Salvar.
+        /// </summary>
+        private static void EntraNota(FrmNfEntrada nf, string numero, ForCli fornecedor, Cfop cfop, params string[] codigos)
+        {
+            ComboBox fornecedores = Tela.Controle<ComboBox>(nf, "cmbFornecedor"), cfops = Tela.Controle<ComboBox>(nf, "cmbCfop");
+            Tela.Espera(() => fornecedores.DataSource != null && cfops.DataSource != null);
+            nf.incluirMestre();
+            Tela.Controle<TextBox>(nf, "txtNrNf").Text = numero;
+            fornecedores.SelectedValue = fornecedor.ForCliId;
+            foreach (string codigo in codigos)
+            {
+                nf.incluirDetalhes();
+                Tela.Controle<TextBox>(nf, "txtCdProduto").Text = codigo;
+                typeof(FrmNfEntrada).GetMethod("localizaProduto", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(nf, null);
+                cfops.SelectedValue = cfop.CfopId;
+                Tela.Controle<TextBox>(nf, "txtQtdProduto").Text = "2";
+                Tela.Controle<TextBox>(nf, "txtVlBaseCalcSt").Text = "20";
+                Tela.Controle<TextBox>(nf, "txtVlBaseOpProp").Text = "10";
+                nf.salvarDetalhes();
+            }
+            nf.salvarMestre();
+            Tela.Espera(() => false, 1);
+        }
+
+        /// <summary>
+        /// Invoices entered by hand are found by the supplier filter, and their batch is listed as
+        /// a manual NF_Entrada batch, in visible text beside the printer's, and can't be deleted there.
+        /// </summary>
+        [Fact]
+        public void NotaManualEPesquisadaPeloFornecedorEListadaComoLoteManual()
+        {
+            ForCli sp = Banco.Diversos("SP"), rj = Banco.Diversos("RJ");
+            Cfop cfop = Banco.Cfop(1403, 1);
+            Banco.Produto("MOV1");
+            EquipamentoEcfBll ecfBll = new EquipamentoEcfBll();
+            if (!ecfBll.Get(null).Any(x => x.NumeroPdv == 9))
+                ecfBll.Salvar(new EquipamentoEcf() { EmpresaId = PeriodoSelecionado.EmpresaId, NumeroFabricacao = "MOVIMENTO9", NumeroPdv = 9, Descricao = "CAIXA 9" });
+            using (Tela tela = new Tela())
+            {
+                using (FrmNfEntrada nf = new FrmNfEntrada())
+                {
+                    nf.Show();
+                    EntraNota(nf, "91003", sp, cfop, "MOV1");
+                    EntraNota(nf, "91004", rj, cfop, "MOV1");
+                    DataGridView notas = Tela.Controle<DataGridView>(nf, "dgvMestre");
+                    Func<List<string>> pesquisa = () =>
+                    {
+                        notas.Rows.Clear();
+                        nf.pesquisarMestre();
+                        Tela.Espera(() => !notas.AllowUserToAddRows && notas.Rows.Count > 0, 10);
+                        return notas.Rows.Cast<DataGridViewRow>().Select(x => Convert.ToString(x.Cells[2].Value)).ToList();
+                    };
+                    Assert.Subset(new HashSet<string>(pesquisa()), new HashSet<string> { "91003", "91004" });
+                    CheckedListBox filtros = Tela.Controle<CheckedListBox>(nf, "cklbConsulta");
+                    filtros.SelectedIndex = 2;
+                    filtros.SetItemChecked(2, true);
+                    Tela.Controle<ComboBox>(nf, "cmbFornecedorPesquisa").SelectedValue = rj.ForCliId;
+                    List<string> numeros = pesquisa();
+                    Assert.Contains("91004", numeros);
+                    Assert.DoesNotContain("91003", numeros);
+                }
+                using (FrmImportacaoExclusao exclusao = new FrmImportacaoExclusao())
+                {
+                    exclusao.Show();
+                    CheckedListBox filtros = Tela.Controle<CheckedListBox>(exclusao, "cklbConsulta");
+                    filtros.SelectedIndex = 3;
+                    filtros.SetItemChecked(3, true);
+                    Tela.Controle<RadioButton>(exclusao, "rdbManual").Checked = true;
+                    exclusao.pesquisar();
+                    Tela.Espera(() => false, 1);
+                    DataGridView lotes = Tela.Controle<DataGridView>(exclusao, "dgvPesquisa");
+                    List<string> tipos = lotes.Rows.Cast<DataGridViewRow>().Select(x => Convert.ToString(x.Cells[9].Value)).ToList();
+                    Assert.Contains("0", tipos);
+                    lotes.CurrentCell = lotes.Rows[tipos.LastIndexOf("NF_Entrada")].Cells[1];
+                    Assert.NotEqual(Color.Empty, lotes.CurrentCell.InheritedStyle.ForeColor);
+                    exclusao.selecionaObjeto();
+                    exclusao.excluir();
+                    Tela.Espera(() => tela.Mensagens.Count > 0, 5);
+                }
+                Assert.Empty(tela.Erros);
+                Assert.EndsWith("(NF_Entrada)", tela.Mensagens.Single());
+            }
         }
 
         [Fact]

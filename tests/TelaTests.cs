@@ -414,7 +414,7 @@ namespace Tests
                 List<string> lotes = grade.Rows.Cast<DataGridViewRow>().Where(x => x.Cells[0].Value != null).Select(x => x.Cells[1].Value.ToString()).ToList();
                 Assert.Contains("TIPO" + (int)EnumTipoImportacao.ReducaoZ, lotes);
                 Assert.DoesNotContain("TIPO" + (int)EnumTipoImportacao.Produto, lotes);
-                Assert.All(grade.Rows.Cast<DataGridViewRow>().Where(x => x.Cells[0].Value != null), x => Assert.Equal(EnumTipoImportacao.ReducaoZ, x.Cells[9].Value));
+                Assert.All(grade.Rows.Cast<DataGridViewRow>().Where(x => x.Cells[0].Value != null), x => Assert.Equal("ReducaoZ", x.Cells[9].Value));
             }
         }
 

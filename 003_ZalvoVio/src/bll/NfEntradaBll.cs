@@ -176,6 +176,7 @@ namespace ZalvoVio.bll
         {
             try
             {
+                enumTipoImportacao = EnumTipoImportacao.NF_Entrada;
                 registroBll.registroDemo();
                 if (obj.NfEntradaId == 0)
                 {

@@ -82,6 +82,7 @@ namespace ZalvoVio.bll
         {
             try
             {
+                enumTipoImportacao = EnumTipoImportacao.NF_Saida;
                 registroBll.registroDemo();
                 if (obj.NotaSaidaId == 0)
                 {

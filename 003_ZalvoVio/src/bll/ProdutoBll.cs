@@ -170,6 +170,7 @@ namespace ZalvoVio.bll
         {
             try
             {
+                enumTipoImportacao = EnumTipoImportacao.Produto;
                 registroBll.registroDemo();
                 // ProdutoId 0 means a new product. New products are stamped with the current
                 // import batch before validation, so the batch-number check passes when

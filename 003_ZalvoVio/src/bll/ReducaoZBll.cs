@@ -160,6 +160,7 @@ namespace ZalvoVio.bll
         {
             try
             {
+                enumTipoImportacao = EnumTipoImportacao.ReducaoZ;
                 // The demo limit runs before validation, so a demo installation over the limit is
                 // blocked even for edits.
                 this.registroBll.registroDemo();

@@ -2,6 +2,7 @@ using ZalvoVio.dao;
 using ZalvoVio.abstracts;
 using ZalvoVio.model;
 using ZalvoVio.entity;
+using ZalvoVio.enumerators;
 using System;
 using FirebirdSql.Data.FirebirdClient;
 using System.Collections.Generic;
@@ -187,6 +188,7 @@ namespace ZalvoVio.bll
         {
             try
             {
+                enumTipoImportacao = EnumTipoImportacao.Saldo_Inicial;
                 if (obj.SaldoInicialId == 0)
                 {
                     obj.NumeroLogCadastro = LogCadastroBll.getLoteImportacao();

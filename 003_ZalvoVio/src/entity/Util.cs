@@ -549,8 +549,12 @@ namespace ZalvoVio.entity
             dataGridView.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
             dataGridView.ColumnHeadersHeight = 25;
             dataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            // The cells' font is the grid's: Mono does not fill a style's missing font in.
+            // The cells' font and colours are the grid's defaults: Mono does not fill a style's
+            // missing values in, and paints the text of the rows and of the selection in no colour.
             dataGridViewCellStyle3.Font = dataGridView.Font;
+            dataGridViewCellStyle3.ForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridView.DefaultCellStyle = dataGridViewCellStyle3;
             dataGridView.EnableHeadersVisualStyles = false;
             dataGridView.RowHeadersVisible = false;

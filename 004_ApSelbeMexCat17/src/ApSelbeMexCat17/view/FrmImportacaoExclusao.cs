@@ -143,6 +143,8 @@ namespace ApSelbeMexCat17.view
         {
             try
             {
+                // Detached like the type combo's page.
+                cmbUsuario.BindingContext = BindingContext;
                 cmbUsuario.DataSource = ((AbstractBllCadastroPadrao<Usuario>)usuarioBll).Get(null);
                 // With no user selected, Text stays empty and pesquisar does not filter by user.
                 cmbUsuario.SelectedIndex = -1;
@@ -253,7 +255,8 @@ namespace ApSelbeMexCat17.view
                             t.QuantidadeRegistroTotal,
                             t.QuantidadeRegistrosCorretos,
                             t.QuantidadeRegistrosIncorretos,
-                            t.TipoImportacao,
+                            // As text, so a manual printer row with type 0 is shown too.
+                            t.TipoImportacao.ToString(),
                             t.UsuarioImportacao.Nome,
                             t.DataExclusao.HasValue ? String.Format("{0} {1}", DateTime.Parse(t.DataExclusao.ToString()).ToString("dd/MM/yyyy"), t.HoraExclusao) : string.Empty,
                             t.HoraExclusao,

@@ -73,6 +73,9 @@ namespace ApSelbeMexCat17.view
                 // The supplier list is loaded once and the same list instance is the data source
                 // for all three supplier combos.
                 List<ForCli> listForCliPesquisa = await Task.Run(() => forCliBll.Get(null));
+                // The search combos' filter pages are detached: under Mono they bind only with a
+                // binding context. The supplier's is its own, so it doesn't follow the edit combos.
+                cmbFornecedorPesquisa.BindingContext = new BindingContext();
                 cmbFornecedorPesquisa.DataSource = listForCliPesquisa;
                 // Binding a data source selects the first item, so SelectedIndex is set to -1 to
                 // leave the combo empty.
@@ -93,6 +96,7 @@ namespace ApSelbeMexCat17.view
                 // The first read runs on a worker thread and the second runs on the UI thread, so
                 // each combo gets its own list object.
                 cmbCfop.DataSource = await Task.Run(() => cfopBll.Get(cfop));
+                cmbCfopPesquisa.BindingContext = BindingContext;
                 cmbCfopPesquisa.DataSource = cfopBll.Get(cfop);
                 // The selection is cleared after binding so no operation code is chosen until the
                 // user picks one.

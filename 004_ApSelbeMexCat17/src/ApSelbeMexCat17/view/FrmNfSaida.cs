@@ -94,6 +94,9 @@ namespace ApSelbeMexCat17.view
             try
             {
                 List<ForCli> forCliPesquisa = await Task.Run(() => { return forCliBll.Get(null); });
+                // The search combos' filter pages are detached: under Mono they bind only with a
+                // binding context. The supplier's is its own, so it doesn't follow the edit combos.
+                cmbFornecedorPesquisa.BindingContext = new BindingContext();
                 cmbFornecedorPesquisa.DataSource = forCliPesquisa;
                 cmbFornecedorPesquisa.SelectedIndex = -1;
 
@@ -120,6 +123,7 @@ namespace ApSelbeMexCat17.view
                 Cfop cfopPesquisa = new Cfop();
                 cfopPesquisa.TipoCfop = EnumTipoNota.S;
                 cmbCfop.DataSource = await Task.Run(() => { return cfopBll.Get(cfopPesquisa); });
+                cmbCfopPesquisa.BindingContext = BindingContext;
                 cmbCfopPesquisa.DataSource = cfopBll.Get(cfopPesquisa);
                 cmbCfop.SelectedItem = null;
                 cmbCfopPesquisa.SelectedItem = null;
