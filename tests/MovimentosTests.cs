@@ -9,6 +9,7 @@ using QualeNiaPrimeComponentes.componentes;
 using Xunit;
 using ZalvoVio.bll;
 using ZalvoVio.entity;
+using ZalvoVio.enumerators;
 using ZalvoVio.model;
 
 namespace Tests
@@ -126,6 +127,74 @@ namespace Tests
                 }
                 Assert.Empty(tela.Erros);
                 Assert.EndsWith("(NF_Entrada)", tela.Mensagens.Single());
+            }
+        }
+
+        /// <summary>
+        /// An incoming and an outgoing invoice, each entered by hand and deleted on its screen, leave
+        /// no open batch in an empty month, so that month's files can still be imported.
+        /// </summary>
+        [Fact]
+        public void NotaManualExcluidaNaoBloqueiaAImportacaoDoMes()
+        {
+            ForCli fornecedor = Banco.Diversos("SP");
+            Cfop entrada = Banco.Cfop(1403, 1), saida = Banco.Cfop(5405, 2);
+            Banco.Produto("MOV1");
+            Banco.SelecionaPeriodo(Banco.EmpresaId, 2, 2023);
+            System.Threading.Thread.Sleep(1100);
+            LogCadastroBll.geraLoteImportacao();
+            try
+            {
+                using (Tela tela = new Tela())
+                {
+                    tela.AoAbrirModal = form =>
+                    {
+                        form.DialogResult = DialogResult.Yes;
+                        return true;
+                    };
+                    using (FrmNfEntrada nf = new FrmNfEntrada())
+                    {
+                        nf.Show();
+                        EntraNota(nf, "92001", fornecedor, entrada, "MOV1");
+                        DataGridView notas = Tela.Controle<DataGridView>(nf, "dgvMestre");
+                        notas.CurrentCell = notas.Rows[0].Cells[1];
+                        nf.selecionarMestre();
+                        nf.excluirMestre();
+                        Tela.Espera(() => false, 1);
+                    }
+                    using (FrmNfSaida nf = new FrmNfSaida())
+                    {
+                        nf.Show();
+                        ComboBox clientes = Tela.Controle<ComboBox>(nf, "cmbCliente"), cfops = Tela.Controle<ComboBox>(nf, "cmbCfop");
+                        Tela.Espera(() => clientes.DataSource != null && cfops.DataSource != null);
+                        nf.incluirMestre();
+                        Tela.Controle<TextBox>(nf, "txtNrNf").Text = "92002";
+                        Tela.Controle<ComboBox>(nf, "cmbEspecie").SelectedItem = EnumEspecie.NFe;
+                        clientes.SelectedValue = fornecedor.ForCliId;
+                        nf.incluirDetalhes();
+                        Tela.Controle<TextBox>(nf, "txtCdProduto").Text = "MOV1";
+                        typeof(FrmNfSaida).GetMethod("localizaProduto", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(nf, null);
+                        cfops.SelectedValue = saida.CfopId;
+                        Tela.Controle<TextBox>(nf, "txtQtdProduto").Text = "1";
+                        Tela.Controle<TextBox>(nf, "txtVlBaseCalcSt").Text = "12";
+                        nf.salvarDetalhes();
+                        nf.salvarMestre();
+                        Tela.Espera(() => false, 1);
+                        DataGridView notas = Tela.Controle<DataGridView>(nf, "dgvMestre");
+                        notas.CurrentCell = notas.Rows[0].Cells[1];
+                        nf.selecionarMestre();
+                        nf.excluirMestre();
+                        Tela.Espera(() => false, 1);
+                    }
+                    Assert.True(tela.Mensagens.Count == 2 && tela.Erros.Count == 0, string.Join(" | ", tela.Mensagens.Concat(tela.Erros.Select(x => x.ToString()))));
+                }
+                Assert.Equal(0, Banco.Contagem("select count(*) from nf_entrada where nr_nota = 92001") + Banco.Contagem("select count(*) from nf_saida where nr_nota = 92002"));
+                Assert.Null(new ZalvoVioImportacao.arquivo.ArquivoImportacaoNfEntrada().existeLog(EnumTipoImportacao.NF_Entrada));
+                Assert.Null(new ZalvoVioImportacao.arquivo.ArquivoImportacaoNfSaida().existeLog(EnumTipoImportacao.NF_Saida));
+            }
+            finally
+            {
+                Banco.Prepara();
             }
         }
 

@@ -216,6 +216,7 @@ namespace ZalvoVio.bll
         {
             try
             {
+                this.AtualizarExclusaoManual(idObj);
                 nfEntradaDao.Delete(idObj);
             }
             catch (System.Data.SqlClient.SqlException e)

@@ -120,6 +120,7 @@ namespace ZalvoVio.bll
         {
             try
             {
+                this.AtualizarExclusaoManual(idObj);
                 nfSaidaDao.Delete(idObj);
             }
             catch (System.Data.SqlClient.SqlException e)
