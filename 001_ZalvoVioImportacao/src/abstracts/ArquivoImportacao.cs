@@ -137,6 +137,7 @@ namespace ZalvoVioImportacao.abstracts
             listaIncorretaImportacao.Clear();
             listaIncorreta.Clear();
             _qtdRegIncorretos = 0;
+            _qtdRegIncorretosMaisImporta = 0;
         }
 
         /// <summary>
