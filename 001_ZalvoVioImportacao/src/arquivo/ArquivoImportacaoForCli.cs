@@ -390,13 +390,15 @@ namespace ZalvoVioImportacao.arquivo
 
                 if (fc.cnpj.Equals(ultimoCnpj))
                 {
-                    // Removes the first entity with that tax number; all rows sharing it hold the
-                    // same number, so the count still drops by one.
-                    fc1 = listaCorreta.Find(x => x.Cnpj.Equals(fc.cnpj));
+                    // Both correct lists are filled together, so the entity sits at the same
+                    // position as its import row.
+                    int idx = listaCorretaImportacao.IndexOf(fc);
+                    fc1 = listaCorreta[idx];
                     fc.mensagemErro = "Cliente/Fornecedor duplicado no arquivo de importação!";
                     listaIncorretaImportacao.Add(fc);
-                    listaCorretaImportacao.Remove(fc);
-                    listaCorreta.Remove(fc1);
+                    listaIncorreta.Add(fc1);
+                    listaCorretaImportacao.RemoveAt(idx);
+                    listaCorreta.RemoveAt(idx);
 
                 }
 
