@@ -359,10 +359,9 @@ namespace ZalvoVioImportacao.arquivo
                     {
                         if (string.IsNullOrEmpty(mensagemErroItens))
                         {
-                            // An item counts as already imported when any stored item in the
-                            // period has the same product code; the check is not limited to this
-                            // invoice's id.
-                            if (lstNfEntradaItensJaInclusoBD.Exists(x => x.Produto.Codigo == nfEntradaImportacao.cdProduto))
+                            // An item counts as already imported when a stored item of this
+                            // invoice has the same product code.
+                            if (lstNfEntradaItensJaInclusoBD.Exists(x => x.NotaEntrada.NfEntradaId == nfEntradaId && x.Produto.Codigo == nfEntradaImportacao.cdProduto))
                             {
                                 entrou = false;
                                 mensagemErro = "NF já importada, ";
