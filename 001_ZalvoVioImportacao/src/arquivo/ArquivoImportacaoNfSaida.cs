@@ -113,7 +113,7 @@ namespace ZalvoVioImportacao.arquivo
 					// Columns 78-79 hold the species. If they are absent or "00", the line uses
 					// the 78-character layout. Any other value requires the 86-character layout,
 					// with the reduction-Z counter in columns 80-85.
-					if (linha.Length > 78 && !linha.Substring(78, 2).Trim().Equals("00"))
+					if (linha.Length > 79 && !linha.Substring(78, 2).Trim().Equals("00"))
 					{
 						layoutEstendido = true;
 					}
@@ -321,6 +321,7 @@ namespace ZalvoVioImportacao.arquivo
 							{
 								notaValida = false;
 								erroNota += "Redução Z não cadastrada, ";
+								notaValidaInicial = false;
 								this.nfSaida.NumeroNota = 0m;
 							}
 							else
