@@ -64,6 +64,8 @@ namespace ZalvoVioImportacao.arquivo
                         try
                         {
                             Boolean ok = true;
+                            int nAux;
+                            decimal vAux;
                             // Offsets: counter 0-5, start order 6-11, end order 12-17, day-start
                             // total 18-31, day-end total 32-45, date 46-53 as ddMMyyyy, equipment
                             // serial 54-73.
@@ -85,7 +87,7 @@ namespace ZalvoVioImportacao.arquivo
                                 ok = false;
                                 reducaoZImportacao.mensagemErro = reducaoZImportacao.mensagemErro + "Número Contador ReducaoZ inválido, ";
                             }
-                            else if (lstReducaoZJaInclusoBD.Exists(x => x.NumeroContadorReducaoZ == int.Parse(reducaoZImportacao.numeroContadorReducaoZ)))
+                            else if (int.TryParse(reducaoZImportacao.numeroContadorReducaoZ, out nAux) && lstReducaoZJaInclusoBD.Exists(x => x.NumeroContadorReducaoZ == nAux))
                             {
                                 ok = false;
                                 reducaoZImportacao.mensagemErro = reducaoZImportacao.mensagemErro + "ReducaoZ já cadastrada, ";
@@ -142,12 +144,17 @@ namespace ZalvoVioImportacao.arquivo
                             }
 
                             // These parses run even for lines already marked invalid; any
-                            // non-numeric field throws and stops the read.
-                            reducaoZ.NumeroContadorReducaoZ = int.Parse(reducaoZImportacao.numeroContadorReducaoZ);
-                            reducaoZ.NumeroOrdemInicio = int.Parse(reducaoZImportacao.numeroOrdemInicio);
-                            reducaoZ.NumeroOrdemFim = int.Parse(reducaoZImportacao.numeroOrdemFim);
-                            reducaoZ.ValorTotalizadorDiaInicio = decimal.Parse(reducaoZImportacao.valorTotalizadorDiaInicio);
-                            reducaoZ.ValorTotalizadorDiaFim = decimal.Parse(reducaoZImportacao.valorTotalizadorDiaFim);
+                            // non-numeric field marks the line invalid.
+                            ok = int.TryParse(reducaoZImportacao.numeroContadorReducaoZ, out nAux) && ok;
+                            reducaoZ.NumeroContadorReducaoZ = nAux;
+                            ok = int.TryParse(reducaoZImportacao.numeroOrdemInicio, out nAux) && ok;
+                            reducaoZ.NumeroOrdemInicio = nAux;
+                            ok = int.TryParse(reducaoZImportacao.numeroOrdemFim, out nAux) && ok;
+                            reducaoZ.NumeroOrdemFim = nAux;
+                            ok = decimal.TryParse(reducaoZImportacao.valorTotalizadorDiaInicio, out vAux) && ok;
+                            reducaoZ.ValorTotalizadorDiaInicio = vAux;
+                            ok = decimal.TryParse(reducaoZImportacao.valorTotalizadorDiaFim, out vAux) && ok;
+                            reducaoZ.ValorTotalizadorDiaFim = vAux;
                             // When no equipment was found this writes into the object the new
                             // ReducaoZ started with.
                             reducaoZ.EquipamentoECF.NumeroFabricacao = reducaoZImportacao.numeroFabricacaoEquipamentoEcf;
