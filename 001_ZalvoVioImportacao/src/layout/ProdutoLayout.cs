@@ -44,7 +44,7 @@ namespace ZalvoVioImportacao.layout
         public const int anoFinalTamanho = 4;
 
         //ICMS ST 
-        public const int vlAliqRedPosIncial = 155;
+        public const int vlAliqRedPosIncial = 152;
         public const int vlAliqRedTamanho = 7;
 
     }
