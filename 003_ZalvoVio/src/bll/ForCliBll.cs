@@ -151,16 +151,13 @@ namespace ZalvoVio.bll
                     entity.RetornaInconsistencia.nomeControl = "uf";
                 }
 
-                else if (obj.TipoInscricao == EnumTipoInscricao.CNPJ)
+                else if (obj.TipoInscricao == EnumTipoInscricao.CNPJ && String.IsNullOrEmpty(obj.InscricaoEstadual))
                 {
-                    if (String.IsNullOrEmpty(obj.InscricaoEstadual))
-                    {
-                        entity.RetornaInconsistencia.retorno = false;
-                        entity.RetornaInconsistencia.mensagem = "INSC. ESTADUAL" + entity.Util.msnConsistenciaCampoBranco;
-                        entity.RetornaInconsistencia.nomeControl = "insc_estadual";
-                    }
+                    entity.RetornaInconsistencia.retorno = false;
+                    entity.RetornaInconsistencia.mensagem = "INSC. ESTADUAL" + entity.Util.msnConsistenciaCampoBranco;
+                    entity.RetornaInconsistencia.nomeControl = "insc_estadual";
                 }
-                else if (!entity.Validacoes.validaInscEstadual(obj.InscricaoEstadual, obj.Endereco.Municipio.Uf.Sigla))
+                else if (obj.TipoInscricao == EnumTipoInscricao.CNPJ && !entity.Validacoes.validaInscEstadual(obj.InscricaoEstadual, obj.Endereco.Municipio.Uf.Sigla))
                 {
                     entity.RetornaInconsistencia.retorno = false;
                     entity.RetornaInconsistencia.mensagem = "INSC. ESTADUAL inválida" + entity.Util.msnConsistenciaCampoBranco;
