@@ -127,7 +127,7 @@ namespace ZalvoVio.bll
                     (empresa.Endereco.Municipio.NomeMunicipio.Length > 30 ? empresa.Endereco.Municipio.NomeMunicipio.Substring(0, 30) : empresa.Endereco.Municipio.NomeMunicipio.PadRight(30, ' ')) +
                     empresa.Endereco.Municipio.Uf.Sigla.PadRight(2, ' ') + (PeriodoSelecionado.Ano.ToString() + PeriodoSelecionado.Mes.GetHashCode().ToString("00") + "01").PadRight(8, ' ') + 
                     Util.ultimoDiaMes(PeriodoSelecionado.Mes.GetHashCode(), PeriodoSelecionado.Ano).ToString("yyyyMMdd").PadRight(8, ' ') +
-                    (empresa.Endereco.Logradouro).PadRight(34, ' ') +
+                    (empresa.Endereco.Logradouro.Length > 34 ? empresa.Endereco.Logradouro.Substring(0, 34) : empresa.Endereco.Logradouro.PadRight(34, ' ')) +
                     (empresa.Endereco.Numero.Length > 5 ? empresa.Endereco.Numero.Substring(0, 5) : empresa.Endereco.Numero.PadRight(5, ' ')) +
                     (empresa.Endereco.Complemento.Length > 22 ? empresa.Endereco.Complemento.Substring(0, 22) : empresa.Endereco.Complemento.PadRight(22, ' ')) +
                     (empresa.Endereco.Bairro.Length > 15 ? empresa.Endereco.Bairro.Substring(0, 15) : empresa.Endereco.Bairro.PadRight(15, ' ')) +
@@ -277,7 +277,7 @@ namespace ZalvoVio.bll
                 foreach (Produto prod in CalculoProdutoBll.getListProsdutoSaldoEMovimento())
                 {
                     escreveArquivo("04" + prod.Codigo.PadRight(14, ' ') +
-                        Util.removeAcentos((prod.Descricao.Trim().Length > 75 ? prod.Descricao.Substring(0, 75) : prod.Descricao).PadRight(75, ' ')) +
+                        Util.removeAcentos((prod.Descricao.Length > 75 ? prod.Descricao.Substring(0, 75) : prod.Descricao).PadRight(75, ' ')) +
                         prod.UnidadeMedida.PadRight(3, ' ')
                     );
                 }
@@ -330,6 +330,10 @@ namespace ZalvoVio.bll
             }
             catch (Exception ex)
             {
+                if (arquivoMagnetico != null)
+                {
+                    arquivoMagnetico.Dispose();
+                }
                 // Only the message is rethrown, so the inner stack trace is dropped here.
                 throw new Exception(ex.Message);
             }
