@@ -53,6 +53,8 @@ namespace ZalvoVio.bll
         /// </summary>
         protected override void ConsistenciaUpdate(Municipio obj)
         {
+            RetornaInconsistencia.iniciaVariaveis();
+
             if (obj.MunicipioId <= 0)
             {
                 RetornaInconsistencia.retorno = false;
