@@ -254,7 +254,6 @@ namespace ZalvoVio.bll
                     }
                 }
                 List<SaldoInicial> lstSaldos = saldoInicialDao.Get(null);
-                lstIdProdutos.Clear();
                 foreach (SaldoInicial obj in lstSaldos)
                 {
                     Application.DoEvents();
