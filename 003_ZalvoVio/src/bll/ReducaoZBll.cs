@@ -226,8 +226,8 @@ namespace ZalvoVio.bll
         }
         /// <summary>
         /// Deletes a whole import batch and the closing stock balances for the given month and
-        /// year. Returns false without deleting anything when any outgoing invoice of the selected
-        /// month references a Z reduction.
+        /// year. Returns false without deleting anything when any outgoing invoice references a Z
+        /// reduction of the given month and year.
         /// </summary>
         public Boolean excluir(string nrLogCadastro, int mes, int ano)
         {
@@ -235,8 +235,8 @@ namespace ZalvoVio.bll
             try
             {
 
-                // The filter is the currently selected month, not the mes and ano parameters.
-                if (this.nfSaidaDao.Get(new model.NotaSaida { filtroPeriodoPesquisa = EnumFiltroPeriodoPesquisa.Mes}).ToList().Where(x => x.ReducaoZ.ReducaoZId > 0).Count() > 0)
+                // The filter is the mes and ano parameters.
+                if (this.reducaoZDao.ObterPorReferencia(mes, ano).Any(z => this.nfSaidaDao.VerificaSeExisteNotaFiscalSaidaPorReducaoZId(z.ReducaoZId)))
                 {
                     return false;
                 }
