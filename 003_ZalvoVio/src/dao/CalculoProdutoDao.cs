@@ -252,7 +252,8 @@ namespace ZalvoVio.dao
 
         /// <summary>
         /// The purchase filter covers every invoice issued up to the last day of the month before
-        /// the selected period. Opening balances are filtered only by company.
+        /// the selected period. Opening balances are filtered by company. With idProduto above zero,
+        /// both are limited to that product.
         /// </summary>
         public List<CalculoProduto> getListObjetoSimplificado(int idProduto)
         {
@@ -267,6 +268,11 @@ namespace ZalvoVio.dao
             sqlWhereEntradaSimplificado = string.Format(" where e.dt_emissao <= '{0}'", dt.ToString("dd.MM.yyyy"));
             sqlWhereEntradaSimplificado += string.Format(" and e.id_empresa = {0}", entity.PeriodoSelecionado.EmpresaId);
             sqlWhereSaldoInicialSimplificado = string.Format(" where si.id_empresa = {0}", entity.PeriodoSelecionado.EmpresaId);
+            if (idProduto > 0)
+            {
+                sqlWhereEntradaSimplificado += string.Format(" and ei.id_produto = {0}", idProduto);
+                sqlWhereSaldoInicialSimplificado += string.Format(" and si.id_produto = {0}", idProduto);
+            }
             try
             {
                 using (_db = new Cat17Context())
@@ -296,6 +302,10 @@ namespace ZalvoVio.dao
         /// </summary>
         public List<CalculoProduto> getListObjeto(int idProduto = 0)
         {
+            sqlWhereEntrada = "";
+            sqlWhereSaida = "";
+            sqlWhereSaldoInicial = "";
+            sqlWhereSaldoFinal = "";
             if (idProduto > 0)
             {
                 // Each fragment starts with " where" when it is still empty and with " and"
