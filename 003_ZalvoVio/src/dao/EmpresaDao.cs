@@ -356,7 +356,8 @@ namespace ZalvoVio.dao
         
         public void Dispose()
         {
-            _db.Dispose();
+            if (_db != null)
+                _db.Dispose();
         }
 
     }
