@@ -21,7 +21,7 @@ namespace ZalvoVio.dao
 
         public override string getSqlUpdate()
         {
-            return "update produto set cd_produto = @cd_produto, ds_produto = @ds_produto, id_empresa = @id_empresa, unidade_medida = @unidade_medida, dt_aliq_inicial = @dt_aliq_inicial, dt_aliq_final = @dt_aliq_final, dt_st_inicial = @dt_st_inicial, dt_st_final = @dt_st_final, vl_aliquota_icms = @vl_aliquota_icms where id = @id ";
+            return "update produto set cd_produto = @cd_produto, ds_produto = @ds_produto, id_empresa = @id_empresa, ncm = @ncm, unidade_medida = @unidade_medida, dt_aliq_inicial = @dt_aliq_inicial, dt_aliq_final = @dt_aliq_final, dt_st_inicial = @dt_st_inicial, dt_st_final = @dt_st_final, vl_aliquota_icms = @vl_aliquota_icms where id = @id ";
         }
 
         public override string getSqlDelete()
