@@ -19,7 +19,7 @@ namespace ZalvoVio.dao
 
         public string getSqlInsert()
         {
-            return "insert into saldo_final (id_empresa, id_produto, qtd_produto, vl_unitario, vl_total, dt_saldo_final ) values (@id_empresa, @id_produto, @qtd_produto, @vl_unitario, @vl_total, @dt_inicial, @dt_saldo_final)";
+            return "insert into saldo_final (id_empresa, id_produto, qtd_produto, vl_unitario, vl_total, dt_saldo_final ) values (@id_empresa, @id_produto, @qtd_produto, @vl_unitario, @vl_total, @dt_saldo_final)";
         }
 
         public string getSqlDelete()
@@ -39,17 +39,17 @@ namespace ZalvoVio.dao
 
 
         /// <summary>
-        /// Inserts all balances in one transaction with ids assigned locally from 0 upward, then
-        /// moves the generator to the last id used. An empty list commits nothing and sets the
-        /// generator to -1.
+        /// Inserts all balances in one transaction with ids assigned locally from one past the
+        /// highest stored id upward, then moves the generator to the last id used. An empty list
+        /// commits nothing and sets the generator to the highest stored id, or -1 if none.
         /// </summary>
         public void InsertMassa(List<SaldoFinal> lstObj)
         {
             int cont = -1;
 
             StringBuilder sqlComandoLote = new StringBuilder();
-            // Ids are written explicitly, so this relies on the table being emptied or renumbered
-            // first; an existing id would make the insert fail and the transaction not commit.
+            // Ids are written explicitly, continuing after the highest id already stored; an
+            // existing id would make the insert fail and the transaction not commit.
             // The unit value is rounded to the column's 6 decimals: a literal of more digits than
             // Firebird reads would fail the whole batch.
             string sqlInsert = "insert into saldo_final (id, id_empresa, id_produto, qtd_produto, vl_unitario, vl_total, dt_saldo_final ) values ({0}, {1}, {2}, {3}, {4}, {5}, '{6}'); ";
@@ -64,12 +64,14 @@ namespace ZalvoVio.dao
                 fbtrasacao = fbconexao.BeginTransaction("SampleTransaction");
                 fbComando.Connection = fbconexao;
                 fbComando.Transaction = fbtrasacao;
+                fbComando.CommandText = "select coalesce(max(id), -1) from saldo_final";
+                cont = Convert.ToInt32(fbComando.ExecuteScalar());
                 
                 foreach (SaldoFinal saldo in lstObj)
                 {
-                    // Starting at -1 makes the first id 0, and after the loop cont equals the
-                    // highest id written, e.g. three balances give ids 0, 1, 2 and the generator
-                    // 2.
+                    // Starting at the highest stored id makes the first new id one above it,
+                    // and after the loop cont equals the highest id written, e.g. on an empty
+                    // table three balances give ids 0, 1, 2 and the generator 2.
                     cont += 1;
 
                     string sql = string.Format(sqlInsert, cont, saldo.EmpresaId, saldo.Produto.ProdutoId, saldo.QuantidadeProduto.ToString().Replace(",", "."), Math.Round(saldo.ValorUnitario, 6).ToString().Replace(",", "."), saldo.ValorTotal.ToString().Replace(",", "."), saldo.DataSaldoFinal.ToString("dd.MM.yyyy"));
@@ -103,8 +105,8 @@ namespace ZalvoVio.dao
         }
 
         /// <summary>
-        /// Clears the selected company's balances for the selected month and resets the id
-        /// generator to 0, even though other months may still hold rows.
+        /// Clears the selected company's balances for the selected month and moves the id
+        /// generator to the highest id still stored, or 0 if none.
         /// </summary>
         public void Delete()
         {
@@ -118,27 +120,33 @@ namespace ZalvoVio.dao
             {
                 comando.Connection = _db.ObterConexao();
                 comando.ExecuteNonQuery();
-                AtualizaGenerator(0);
+                comando.Parameters.Clear();
+                comando.CommandText = "select coalesce(max(id), 0) from saldo_final";
+                AtualizaGenerator(Convert.ToInt64(comando.ExecuteScalar()));
             }
         }
 
         public void DeleteTodosRegPorPeriodoEEmpresa(int mes, int ano)
         {
             FbCommand comando = new FbCommand();
-            // Month and year are compared separately with >=, so for mes 6, ano 2020 a row from
-            // March 2021 is kept because its month 3 is below 6.
-            comando.CommandText = getSqlDelete() + " where id_empresa = @id_empresa and extract(MONTH from dt_saldo_final) >= @mes and extract(YEAR from dt_saldo_final) >= @ano";
+            // Rows from a later year, or from the same year at or after the month, are deleted,
+            // so for mes 6, ano 2020 a row from March 2021 is deleted too.
+            comando.CommandText = getSqlDelete() + " where id_empresa = @id_empresa and (extract(YEAR from dt_saldo_final) > @ano or (extract(YEAR from dt_saldo_final) = @ano and extract(MONTH from dt_saldo_final) >= @mes))";
             comando.Parameters.AddWithValue("@id_empresa", entity.PeriodoSelecionado.EmpresaId);
             comando.Parameters.AddWithValue("@mes", mes);
             comando.Parameters.AddWithValue("@ano", ano);
+            long maiorId;
 
             using (_db = new Cat17Context())
             {
                 comando.Connection = _db.ObterConexao();
                 comando.ExecuteNonQuery();
+                comando.Parameters.Clear();
+                comando.CommandText = "select coalesce(max(id), 0) from saldo_final";
+                maiorId = Convert.ToInt64(comando.ExecuteScalar());
             }
 
-            AtualizaGenerator(0);
+            AtualizaGenerator(maiorId);
         }
 
         /// <summary>
