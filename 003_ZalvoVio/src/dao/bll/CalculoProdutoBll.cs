@@ -499,7 +499,7 @@ namespace ZalvoVio.dao.bll
             {
                 // Closing balances already saved for the period are deleted before they are
                 // rebuilt. With idProduto greater than 0 only that product's balances go. Any
-                // failure here is ignored.
+                // failure here stops the calculation.
                 if (idProduto > 0)
                 {
                     CalculoProdutoBll.saldoFinalBll.excluir(idProduto);
@@ -511,7 +511,7 @@ namespace ZalvoVio.dao.bll
             }
             catch (Exception eExcluiSaldoFinal)
             {
-                eExcluiSaldoFinal.ToString();
+                throw new Exception(eExcluiSaldoFinal.ToString());
             }
 
 
@@ -1382,13 +1382,13 @@ namespace ZalvoVio.dao.bll
                                     valorTotal -= valorSaidaUsuFinal;
                                 }
 
-                                // Any other CFOP in this branch is taken out of the balance at the
+                                // Any other CFOP in this branch is put back into the balance at the
                                 // current unit value.
                                 if (objCalcProduto.Cfop.NumeroCfop != 1411 && objCalcProduto.Cfop.NumeroCfop != 2411 && objCalcProduto.Cfop.NumeroCfop != 1661
                                     && objCalcProduto.Cfop.NumeroCfop != 1662 && objCalcProduto.Cfop.NumeroCfop != 2662)
                                 {
-                                    saldo -= qtdUltimaEntrada;
-                                    valorTotal -= qtdUltimaEntrada * valorUnit;
+                                    saldo += qtdUltimaEntrada;
+                                    valorTotal += qtdUltimaEntrada * valorUnit;
                                 }
 
                                 objRelatorioPlanilhaProduto.qtdSaldo = saldo.ToString("N3");
@@ -1444,7 +1444,7 @@ namespace ZalvoVio.dao.bll
                             // An empty proportional base counts as 0 when parsing, so the ICMS
                             // figure is the base times the rate over 100. Example: base 200 at 18
                             // gives 36.
-                            decimal valorBaseCredito = decimal.Parse(objRelatorioPlanilhaProduto.vlBaseEntDemHip.Equals("") ? "0" : objRelatorioPlanilhaProduto.vlBaseEntDemHip);
+                            decimal valorBaseCredito = decimal.Parse(string.IsNullOrEmpty(objRelatorioPlanilhaProduto.vlBaseEntDemHip) ? "0" : objRelatorioPlanilhaProduto.vlBaseEntDemHip);
                             objRelatorioCreditoIcmsProprio.vlIcms = (valorBaseCredito * (objCalcProduto.Produto.ValorAliquotaIcms / 100)).ToString();
                             objRelatorioCreditoIcmsProprio.vlIcmsOpPropria = valorBaseCredito.ToString("N");
 
@@ -1741,7 +1741,7 @@ namespace ZalvoVio.dao.bll
             objRelatorioFinal.colTotaislinha12 = (linha10Aliq12 * 0.12m + linha10Aliq18 * 0.18m + linha10Aliq25 * 0.25m).ToString("N");
             lstRelatorioPlanilhaProdutoFinal.Add(objRelatorioFinal);
 
-            // Closing balances are written in one batch, and a failure here is ignored. The DAOs
+            // Closing balances are written in one batch, and a failure here is passed on. The DAOs
             // are released even when the insert fails.
             try
             {
@@ -1749,7 +1749,7 @@ namespace ZalvoVio.dao.bll
             }
             catch (Exception eInsereSaldoFinal)
             {
-                eInsereSaldoFinal.ToString();
+                throw new Exception(eInsereSaldoFinal.ToString());
             }
             finally
             {
