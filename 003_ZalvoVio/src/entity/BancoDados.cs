@@ -63,7 +63,7 @@ namespace ZalvoVio.entity
             {
 
 
-                sr = new StreamReader(ObterCaminhoArquivo(), Encoding.Default);
+                sr = new StreamReader(ObterCaminhoArquivo(), Encoding.UTF8);
                 string conteudoArquivo = sr.ReadLine();
 
                 StringConnection = conteudoArquivo;
