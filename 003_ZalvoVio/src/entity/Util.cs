@@ -727,7 +727,7 @@ namespace ZalvoVio.entity
         //--retorna o valor truncado SEM ponto e virgulaa e 3 casa deciamais
         public static string retornaValorSemPontoeVirgula3(decimal valor)
         {
-            valor = Math.Truncate(valor * 100) / 100;
+            valor = Math.Truncate(valor * 1000) / 1000;
             return retiraCaracterEspecial(valor.ToString("N3"));
         }
         //--retorna o valor truncado COM ponto e virgulaa
