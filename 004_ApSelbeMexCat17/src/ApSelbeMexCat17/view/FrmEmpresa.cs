@@ -361,13 +361,18 @@ namespace ApSelbeMexCat17.view
                             empresa.Endereco.Bairro = receitaFederal.Endereco.Bairro;
                             empresa.Endereco.Municipio.NomeMunicipio = receitaFederal.Endereco.Municipio.NomeMunicipio;
                             empresa.Endereco.Municipio.Uf.Sigla = receitaFederal.Endereco.Municipio.Uf.Sigla;
-                            // The site gives no state registration, phone or fax, so these come
-                            // from the screen and survive preencheTela. Ramal, e-mail, site,
-                            // contact person and id are not copied, so preencheTela overwrites
-                            // them with the values of a new Empresa.
+                            // The site gives no id, state registration, phone, extension, fax,
+                            // e-mail, site, contact person or law option, so these come from the
+                            // screen and survive preencheTela.
+                            empresa.EmpresaId = txtId.Value;
+                            empresa.AdotaLei = ckbAdotaLei.Checked ? EnumSimNao.Sim : EnumSimNao.Nao;
                             empresa.InscricaoEstadual = txtInscEstadual.Text;
                             empresa.ContatoTelefonico.Telefone = txtTelefone.Text;
+                            empresa.ContatoTelefonico.Ramal = txtRamal.Text;
                             empresa.ContatoTelefonico.Fax = txtFax.Text;
+                            empresa.Email = txtEmail.Text;
+                            empresa.Site = txtSite.Text;
+                            empresa.NomeResponsavel = txtNmResponsavel.Text;
                             preencheTela(empresa);
                         }
                     }
