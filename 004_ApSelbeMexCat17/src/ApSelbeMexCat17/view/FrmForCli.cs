@@ -87,7 +87,7 @@ namespace ApSelbeMexCat17.view
             if (!string.IsNullOrEmpty(txtCdForCli.Text))
             {
                 objSelecionado = forCliBll.getObjeto(txtCdForCli.Text);
-                if (objSelecionado != null)
+                if (objSelecionado != null && objSelecionado.ForCliId != txtId.Value)
                 {
                     Util.msnInformacao("O cliente: " + txtCdForCli.Text + ", já esta cadastrado!");
                     // Also copies the found ForCliId into txtId.
@@ -422,12 +422,16 @@ namespace ApSelbeMexCat17.view
                         forCli.Endereco.Bairro = retornoReceitaFederal.Endereco.Bairro;
                         forCli.Endereco.Municipio.NomeMunicipio = retornoReceitaFederal.Endereco.Municipio.NomeMunicipio;
                         forCli.Endereco.Municipio.Uf.Sigla = retornoReceitaFederal.Endereco.Municipio.Uf.Sigla;
-                        // Insc. Estadual, telefone and fax are kept from the screen. Ramal,
-                        // celular, email, código and the id come from a fresh ForCli, so their
-                        // screen values are replaced.
+                        // Insc. Estadual, telefone, fax, ramal, celular, email, código and the id
+                        // are kept from the screen.
                         forCli.InscricaoEstadual = txtInscEstadual.Text;
                         forCli.ContatoTelefonico.Telefone = txtTelefone.Text;
                         forCli.ContatoTelefonico.Fax = txtFax.Text;
+                        forCli.ContatoTelefonico.Ramal = txtRamal.Text;
+                        forCli.ContatoTelefonico.Celular = txtCelular.Text;
+                        forCli.Email = txtEmail.Text;
+                        forCli.Codigo = txtCdForCli.Text;
+                        forCli.ForCliId = txtId.Value;
 
                         preencheTela(forCli);
                     }
@@ -452,7 +456,7 @@ namespace ApSelbeMexCat17.view
                     // When the CNPJ already exists, that record becomes the selection and the form
                     // switches to edit mode. alterar refills the screen and locks the CNPJ.
                     objSelecionado = forCliBll.getForCliCnpj(cnpj);
-                    if (objSelecionado != null)
+                    if (objSelecionado != null && objSelecionado.ForCliId != txtId.Value)
                     {
                         Util.msnAlerta("Cliente/Fornecedor Já Cadastrado!");
                         alterar();
