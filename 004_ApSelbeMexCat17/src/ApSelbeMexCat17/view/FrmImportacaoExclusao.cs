@@ -198,7 +198,7 @@ namespace ApSelbeMexCat17.view
             // filtrando pelo usuário
             if (!String.IsNullOrEmpty(cmbUsuario.Text))
             {
-                filtro.UsuarioImportacao = (Usuario)cmbUsuario.SelectedValue;
+                filtro.UsuarioImportacao = (Usuario)cmbUsuario.SelectedItem;
                 existe = true;
             }
 
