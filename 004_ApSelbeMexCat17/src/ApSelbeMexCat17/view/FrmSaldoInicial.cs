@@ -121,7 +121,7 @@ namespace ApSelbeMexCat17.view{
         }
 
         public override void excluir(){
-            if (objSelecionado.SaldoInicialId > 0){
+            if (objSelecionado != null && objSelecionado.SaldoInicialId > 0){
                 if (Util.msnConfirmacaoExclusaoRegistro(objSelecionado.Produto.Codigo, objSelecionado.Produto.Descricao)){
                     try{
                         this.saldoInicialBll.Excluir(objSelecionado.SaldoInicialId);
@@ -228,7 +228,7 @@ namespace ApSelbeMexCat17.view{
                 if (this.dgvPesquisa.CurrentRow != null){
                     // Rows without an id value, such as the totals row, keep the previous
                     // selection.
-                    if (this.dgvPesquisa.CurrentRow.Cells[0].Value != null)
+                    if (this.dgvPesquisa.CurrentRow.Cells[0].Value != null && this.dgvPesquisa.CurrentRow.Cells[0].Value.ToString() != "")
                         objSelecionado =
                             this.saldoInicialBll.GetById(int.Parse(this.dgvPesquisa.CurrentRow.Cells[0].Value.ToString()));
                 }
