@@ -219,7 +219,7 @@ namespace ApSelbeMexCat17.view.generico
 
         private void cklbConsulta_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            selecionaTabPesquisa(cklbConsulta.SelectedIndex);
+            selecionaTabPesquisa(e.Index);
         }
 
         private void frmGenerico_KeyDown(object sender, KeyEventArgs e)
