@@ -20,7 +20,8 @@ namespace QualeNiaPrimeComponentes.componentes
             get
             {
                 // Re-parsed from Text on every read with the current culture; blank reads as zero.
-                valor = string.IsNullOrEmpty(Text.Trim()) ? decimal.Zero : decimal.Parse(Text);
+                decimal lido;
+                valor = string.IsNullOrEmpty(Text.Trim()) || !decimal.TryParse(Text, out lido) ? decimal.Zero : lido;
                 return valor;
             }
             set
@@ -48,7 +49,9 @@ namespace QualeNiaPrimeComponentes.componentes
             { valor = decimal.Zero; return; }
             // For example 1234,5 becomes "1.234,50" under a culture using comma decimals and dot
             // grouping.
-            Text = string.Format("{0:N2}", decimal.Parse(Text));
+            decimal lido;
+            if (decimal.TryParse(Text, out lido))
+                Text = string.Format("{0:N2}", lido);
         }
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
