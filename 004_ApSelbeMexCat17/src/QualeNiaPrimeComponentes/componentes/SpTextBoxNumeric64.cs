@@ -28,8 +28,8 @@ namespace QualeNiaPrimeComponentes.componentes
         {
             base.OnGotFocus(e);
             BackColor = Color.Azure;
-            // On focus the last stored value is redisplayed, zero or less as empty, replacing
-            // typed text not yet read through Value.
+            // On focus the last stored value is redisplayed, zero or less as empty; typed text
+            // is stored when focus leaves the box.
             this.Text = valor > 0 ? valor.ToString() : string.Empty;
         }
         protected override void OnLostFocus(EventArgs e)
@@ -39,6 +39,11 @@ namespace QualeNiaPrimeComponentes.componentes
             if (string.IsNullOrEmpty(Text))
             {
                 valor = 0;
+            }
+            else
+            {
+                long lido;
+                if (long.TryParse(Text, out lido)) { valor = lido; }
             }
         }
         protected override void OnKeyPress(KeyPressEventArgs e)
