@@ -259,20 +259,21 @@ namespace ZalvoVioImportacao.arquivo
                 // only by case may not be adjacent.
                 if (cm.cdProduto.ToUpper().Equals(codDtAux))
                 {
-                    // Find returns the first product with that code, which is removed from the
-                    // accepted list while the later import record is moved.
-                    cpAux = listaCorreta.Find(x => x.Codigo == cm.cdProduto.ToUpper());
+                    // Both correct lists are filled together, so the product sits at the same
+                    // position as its import record.
+                    int idx = listaCorretaImportacao.IndexOf(cm);
+                    cpAux = listaCorreta[idx];
                     cm.mensagemErro = "Produto duplicado no arquivo de importação!";
                     // Lists are changed during iteration safely because OrderBy buffers the source
                     // before the loop starts.
                     listaIncorretaImportacao.Add(cm);
-                    listaCorretaImportacao.Remove(cm);
-                    listaCorreta.Remove(cpAux);
+                    listaIncorreta.Add(cpAux);
+                    listaCorretaImportacao.RemoveAt(idx);
+                    listaCorreta.RemoveAt(idx);
                 }
                 codDtAux = cm.cdProduto.ToUpper();
             }
-            // Counts come from the import records; the duplicates move only the import list, so
-            // listaIncorreta can hold fewer items.
+            // Counts come from the import records.
             _qtdRegVerificados = listaCorretaImportacao.Count + listaIncorretaImportacao.Count;
             _qtdRegCorretos = listaCorretaImportacao.Count;
             _qtdRegIncorretos = listaIncorretaImportacao.Count;

@@ -198,13 +198,15 @@ namespace ZalvoVioImportacao.arquivo
             {
                 if (rz.numeroContadorReducaoZ == codDtAux)
                 {
-                    // Finds the first accepted closing with this counter and removes it while
-                    // moving the later import record.
-                    cpAux = listaCorreta.Find(x => x.NumeroContadorReducaoZ == int.Parse(rz.numeroContadorReducaoZ));
+                    // Both correct lists are filled together, so the closing sits at the same
+                    // position as its import record.
+                    int idx = listaCorretaImportacao.IndexOf(rz);
+                    cpAux = listaCorreta[idx];
                     rz.mensagemErro = "Redução Z duplicada no arquivo de importação!";
                     listaIncorretaImportacao.Add(rz);
-                    listaCorretaImportacao.Remove(rz);
-                    listaCorreta.Remove(cpAux);
+                    listaIncorreta.Add(cpAux);
+                    listaCorretaImportacao.RemoveAt(idx);
+                    listaCorreta.RemoveAt(idx);
                 }
                 codDtAux = rz.numeroContadorReducaoZ.ToUpper();
             }
