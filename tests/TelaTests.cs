@@ -126,8 +126,16 @@ namespace Tests
                     Tela.Controle<Button>(calculo, "btnCalcular").PerformClick();
                     Tela.Espera(() => tela.Mensagens.Contains("Calculado com sucesso!"), 60);
                     Assert.True(tela.Mensagens.Contains("Calculado com sucesso!"), string.Join(" | ", tela.Mensagens));
+                    Assert.Equal(1, Banco.Contagem(string.Format("select count(*) from saldo_final where qtd_produto = 15 and vl_total = 190 and dt_saldo_final = '01.04.2024' and id_empresa = {0}", PeriodoSelecionado.EmpresaId)));
+
+                    // The next month's balances are saved beside April's.
+                    Banco.SelecionaPeriodo(PeriodoSelecionado.EmpresaId, 5, 2024);
+                    tela.Mensagens.Clear();
+                    Tela.Controle<Button>(calculo, "btnCalcular").PerformClick();
+                    Tela.Espera(() => tela.Mensagens.Contains("Calculado com sucesso!"), 60);
+                    Assert.True(tela.Mensagens.Contains("Calculado com sucesso!"), string.Join(" | ", tela.Mensagens));
                 }
-                Assert.Equal(1, Banco.Contagem(string.Format("select count(*) from saldo_final where qtd_produto = 15 and vl_total = 190 and dt_saldo_final = '01.04.2024' and id_empresa = {0}", PeriodoSelecionado.EmpresaId)));
+                Assert.Equal(1, Banco.Contagem(string.Format("select count(*) from saldo_final where qtd_produto = 15 and dt_saldo_final = '01.05.2024' and id_empresa = {0}", PeriodoSelecionado.EmpresaId)));
             }
             finally
             {

@@ -1567,9 +1567,9 @@ namespace ZalvoVio.dao.bll
                     // tests for the end of the list.
                     calcProx = lstCalculoProduto[i + 1 < lstCalculoProduto.Count ? i + 1 : 0];
 
-                    // Products with a balance only have one closing balance saved per row.
-                    // Products with movement have theirs saved on their last row.
-                    if (!msnGravaSaldo.Equals(""))
+                    // Every product has its closing balance saved once, on its last row, also
+                    // when it carries only an opening and an earlier closing balance.
+                    if (!msnGravaSaldo.Equals("") && (objCalcProduto.Produto.ProdutoId != calcProx.Produto.ProdutoId || i + 1 == lstCalculoProduto.Count))
                     {
                         objSaldoFinal = new SaldoFinal();
                         objSaldoFinal.SaldoFinalId = 0;
