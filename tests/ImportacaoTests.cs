@@ -200,5 +200,34 @@ namespace Tests
             Assert.Equal(EnumEspecie.ECF, cupom.Especie);
             Assert.Equal(reducoes().Single().NumeroContadorReducaoZ, new ReducaoZBll().GetById(cupom.ReducaoZ.ReducaoZId).NumeroContadorReducaoZ);
         }
+
+        [Fact]
+        public void LinhasErradasDeNfSaidaEReducaoZNaoEntramNemParamALeitura()
+        {
+            notasDeSaida();
+            string cupom = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "nf_saida.txt"))[1];
+            string caminho = Path.Combine(Path.GetTempPath(), "linhas_erradas.txt");
+
+            // A coupon whose Z reduction is not registered.
+            File.WriteAllLines(caminho, new[] { cupom.Substring(0, 16) + "000790" + cupom.Substring(22, 58) + "000999" });
+            ArquivoImportacaoNfSaida nfSaida = new ArquivoImportacaoNfSaida();
+            nfSaida.ler(caminho);
+            Assert.Empty(nfSaida.getListaCorreta());
+            Assert.Contains("Redução Z não cadastrada", nfSaida.getListaIncorretaImportacao().Single().mensagemErro);
+
+            // One character past the short layout.
+            using (Tela tela = new Tela())
+            {
+                File.WriteAllLines(caminho, new[] { linha("nf_saida.txt", 0, "") + " " });
+                new ArquivoImportacaoNfSaida().ler(caminho);
+                Assert.Contains(tela.Mensagens, x => x.StartsWith("Arquivo em desacordo com o layout NF Saída"));
+            }
+
+            // A letter in the counter, a blank order number.
+            File.WriteAllLines(caminho, new[] { linha("reducao_z.txt", 0, "00A124"), linha("reducao_z.txt", 6, "      ") });
+            ArquivoImportacaoReducaoZ reducaoZ = new ArquivoImportacaoReducaoZ();
+            reducaoZ.ler(caminho);
+            Assert.Equal(2, reducaoZ.getListaIncorretaImportacao().Count);
+        }
     }
 }
