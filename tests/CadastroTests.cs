@@ -93,6 +93,12 @@ namespace Tests
             Assert.Equal(EnumTipoInscricao.CNPJ, salvo.TipoInscricao);
             Assert.Equal("011", salvo.ContatoTelefonico.Ddd);
 
+            // A change is checked as a new record is.
+            salvo.InscricaoEstadual = "123";
+            forCliBll.Salvar(salvo);
+            Assert.False(RetornaInconsistencia.retorno);
+            Assert.Equal("insc_estadual", RetornaInconsistencia.nomeControl);
+
             forCliBll.Excluir(salvo.ForCliId);
             Assert.Null(forCliBll.GetById(salvo.ForCliId));
             Assert.True(Banco.Contagem(string.Format("select count(*) from log_cadastro where nr_log = '{0}' and esta_cancelado = 0 and motivo_exclusao = 'manual'", salvo.NumeroLogCadastro)) > 0);
@@ -107,6 +113,16 @@ namespace Tests
             Assert.Equal(18m, produto.ValorAliquotaIcms);
             produtoBll.Excluir(produto.ProdutoId);
             Assert.Null(produtoBll.getObjeto("P200"));
+
+            // A batch whose product is on an invoice item is kept.
+            System.Threading.Thread.Sleep(1100);
+            LogCadastroBll.geraLoteImportacao();
+            Produto usado = Banco.Produto("P201");
+            NotaEntrada nota = new NotaEntrada() { EmpresaId = PeriodoSelecionado.EmpresaId, Serie = 1, Numero = 201, DataEmissao = DateTime.Now.Date, ForCli = Banco.Diversos("SP"), NumeroLogCadastro = usado.NumeroLogCadastro };
+            nota.Itens.Add(new NotaEntradaItem() { Produto = usado, Cfop = Banco.Cfop(1403, 1), QuantidadeProduto = 1, ValorBaseCalcSt = 1, ValorBaseOpPropria = 1 });
+            new NfEntradaBll().insertMassa(new List<NotaEntrada>() { nota });
+            Assert.False(produtoBll.excluir(usado.NumeroLogCadastro, DateTime.Now.Month, DateTime.Now.Year));
+            Assert.NotNull(produtoBll.getObjeto("P201"));
         }
 
         [Fact]
