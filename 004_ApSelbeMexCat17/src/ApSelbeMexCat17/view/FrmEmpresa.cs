@@ -135,7 +135,7 @@ namespace ApSelbeMexCat17.view
                 empresa.Cnpj = txtCnpj.Text;
                 empresa.InscricaoEstadual = txtInscEstadual.Text;
                 empresa.Cnae = txtCnae.Value;
-                empresa.AdotaLei = (ckbAdotaLei.Checked == true) ? (EnumSimNao)EnumSimNao.Sim : (EnumSimNao)EnumSimNao.Nao;
+                empresa.AdotaLei = (ckbAdotaLei.Checked == true) ? EnumSimNao.Sim : EnumSimNao.Nao;
 
                 // Dados Endereço
                 empresa.Endereco.Logradouro = txtLogradouro.Text;
@@ -303,7 +303,7 @@ namespace ApSelbeMexCat17.view
                 txtCnpj.Text = empresa.Cnpj;
                 txtInscEstadual.Text = empresa.InscricaoEstadual;
                 txtCnae.Value = empresa.Cnae;
-                ckbAdotaLei.Checked = (empresa.AdotaLei == (EnumSimNao)EnumSimNao.Sim)?true:false;
+                ckbAdotaLei.Checked = (empresa.AdotaLei == EnumSimNao.Sim)?true:false;
 
                 txtLogradouro.Text = empresa.Endereco.Logradouro;
                 txtNrLogradouro.Text = empresa.Endereco.Numero;
