@@ -19,9 +19,10 @@ namespace QualeNiaPrimeComponentes.componentes
         {
             get
             {
-                // Re-parsed from Text on every read with the current culture; blank reads as zero.
+                // Re-parsed from Text on every read with the current culture; blank or unreadable text
+                // reads as zero.
                 decimal lido;
-                valor = string.IsNullOrEmpty(Text.Trim()) || !decimal.TryParse(Text, out lido) ? decimal.Zero : lido;
+                valor = decimal.TryParse(Text, out lido) ? lido : decimal.Zero;
                 return valor;
             }
             set
