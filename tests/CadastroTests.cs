@@ -174,6 +174,9 @@ namespace Tests
         public void NotasDeEntradaEDeSaidaComItensSalvasEExcluidas()
         {
             Produto produto = Banco.Produto("N400");
+            produto.DataInicialSt = new DateTime(2010, 1, 1);
+            produto.ValorAliquotaIcms = 18.00m;
+            new ProdutoBll().Salvar(produto);
             NotaEntrada entrada = new NotaEntrada() { EmpresaId = PeriodoSelecionado.EmpresaId, Serie = 1, Numero = 4001, DataEmissao = DateTime.Now.Date, ForCli = Banco.Diversos("SP") };
             entrada.Itens.Add(new NotaEntradaItem() { Produto = produto, Cfop = Banco.Cfop(1403, 1), QuantidadeProduto = 5, ValorBaseCalcSt = 120.5m, ValorBaseOpPropria = 100 });
             NfEntradaBll nfEntradaBll = new NfEntradaBll();
@@ -188,6 +191,25 @@ namespace Tests
             nfSaidaBll.Salvar(saida);
             NotaSaida saidaSalva = nfSaidaBll.Get(new NotaSaida() { NumeroNota = 5001 }).Single();
             Assert.Equal(1, Banco.Contagem("select count(*) from nf_saida_itens where qtd_produto = 2 and id_nf_saida = " + saidaSalva.NotaSaidaId));
+
+            // The items read back keep the product's own dates and the customer, and a null filter
+            // lists them all.
+            NotaEntradaItem lido = new NfEntradaItensBll().getListObjeto(new NotaEntradaItem() { NotaEntrada = { NfEntradaId = entradaSalva.NfEntradaId } }).Single();
+            Assert.Equal(new DateTime(2008, 4, 1), lido.Produto.DataInicialAliq);
+            Assert.Equal(new DateTime(2010, 1, 1), lido.Produto.DataInicialSt);
+            Assert.True(new NfEntradaItensBll().ExisteNfEntradaItensPorIdProduto(produto.ProdutoId));
+            Assert.Contains(nfEntradaBll.Get(null), x => x.NfEntradaId == entradaSalva.NfEntradaId);
+            NotaSaidaItem lidoSaida = new NfSaidaItensBll().getListObjeto(null).Single(x => x.NotaSaida.NotaSaidaId == saidaSalva.NotaSaidaId);
+            Assert.Equal("DIVERSOS RJ", lidoSaida.NotaSaida.ForCli.RazaoSocial);
+            Assert.Equal(Banco.Diversos("RJ").Cnpj, lidoSaida.NotaSaida.ForCli.Cnpj);
+
+            // A change that can't be written gives its own error and keeps the items.
+            entradaSalva.Itens.Add(new NotaEntradaItem() { Produto = produto, Cfop = Banco.Cfop(1403, 1), QuantidadeProduto = 1e16m, ValorBaseCalcSt = 1, ValorBaseOpPropria = 1 });
+            Assert.Contains("too large", Assert.Throws<Exception>(() => nfEntradaBll.Salvar(entradaSalva)).Message);
+            saidaSalva.Itens.Add(new NotaSaidaItem() { Produto = produto, Cfop = Banco.Cfop(5405, 2), QuantidadeProduto = 1e16m, ValorBaseCalculoSaida = 1 });
+            Assert.Contains("too large", Assert.Throws<Exception>(() => nfSaidaBll.Salvar(saidaSalva)).Message);
+            Assert.Equal(1, Banco.Contagem("select count(*) from nf_entrada_itens where id_nf_entrada = " + entradaSalva.NfEntradaId));
+            Assert.Equal(1, Banco.Contagem("select count(*) from nf_saida_itens where id_nf_saida = " + saidaSalva.NotaSaidaId));
 
             nfEntradaBll.Excluir(entradaSalva.NfEntradaId);
             nfSaidaBll.Excluir(saidaSalva.NotaSaidaId);

@@ -142,8 +142,7 @@ namespace ZalvoVio.bll
             {
                 LogCadastro obj = new LogCadastro();
 
-                // Filters by the selected period, not by the mesRef and anoRef arguments.
-                obj.AnoMesReferencia = PeriodoSelecionado.AnoMesReferencia;
+                obj.AnoMesReferencia = anoRef * 100 + mesRef;
                 obj.TipoImportacao = tipoImportacao;
                 obj.EstaCancelado = EnumSimNao.Nao;
 

@@ -202,6 +202,12 @@ namespace ZalvoVio.dao
 
                     cmd.Transaction.Commit();
                 }
+                catch
+                {
+                    // Rolled back here, while the connection is still open.
+                    fbTransaction?.Rollback();
+                    throw;
+                }
                 finally
                 {
                     _db?.Dispose();
@@ -209,12 +215,10 @@ namespace ZalvoVio.dao
             }
             catch (FbException ex)
             {
-                cmd.Transaction.Rollback();
                 throw new Exception(ex.ToString());
             }
             catch (Exception ex)
             {
-                cmd.Transaction.Rollback();
                 throw new Exception(ex.Message);
             }
         }
@@ -324,7 +328,7 @@ namespace ZalvoVio.dao
                 }
             }
             // Filtro periodo da tela                  
-            if (obj.filtroPeriodoPesquisa != EnumFiltroPeriodoPesquisa.Todos)
+            if (obj != null && obj.filtroPeriodoPesquisa != EnumFiltroPeriodoPesquisa.Todos)
             {
                 if (obj.filtroPeriodoPesquisa == EnumFiltroPeriodoPesquisa.Ano)
                 {

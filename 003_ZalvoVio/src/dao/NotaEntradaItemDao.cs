@@ -211,7 +211,7 @@ namespace ZalvoVio.dao
                     where += string.Format((where == "" ? " where fc.id = {0}" : " and fc.id = {0}"), obj.NotaEntrada.ForCli.ForCliId);
             }
             // Filtro periodo da tela                  
-            if (obj.NotaEntrada.filtroPeriodoPesquisa != EnumFiltroPeriodoPesquisa.Todos)
+            if (obj != null && obj.NotaEntrada.filtroPeriodoPesquisa != EnumFiltroPeriodoPesquisa.Todos)
             {
                 if (obj.NotaEntrada.filtroPeriodoPesquisa == EnumFiltroPeriodoPesquisa.Ano)
                 {
@@ -290,8 +290,8 @@ namespace ZalvoVio.dao
                         NuneroColunaVeiculo = Convert.ToInt16(dr["nr_coluna_veiculo"])
                     }
                 };
-                obj.Produto.DataInicialAliq = Convert.ToDateTime(dr["dt_st_inicial"]);
-                obj.Produto.DataFinalAliq = Convert.ToDateTime(dr["dt_st_final"]);
+                obj.Produto.DataInicialSt = Convert.ToDateTime(dr["dt_st_inicial"]);
+                obj.Produto.DataFinalSt = Convert.ToDateTime(dr["dt_st_final"]);
 
 
                 lstObjs.Add(obj);

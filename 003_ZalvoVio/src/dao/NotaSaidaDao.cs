@@ -193,28 +193,34 @@ namespace ZalvoVio.dao
                 using (_db = new Cat17Context())
                 {
                     FbConnection connection = _db.ObterConexao();
+                    try
+                    {
+                        transaction = connection.BeginTransaction("SampleTransaction");
+                        cmd.Connection = connection;
+                        cmd.Transaction = transaction;
 
-                    transaction = connection.BeginTransaction("SampleTransaction");
-                    cmd.Connection = connection;
-                    cmd.Transaction = transaction;
+                        cmd.Connection = connection;
+                        cmd.ExecuteNonQuery();
 
-                    cmd.Connection = connection;
-                    cmd.ExecuteNonQuery();
+                        nfSaidaItemBll.excluirTodosItensNf(cmd, obj.NotaSaidaId);
+                        nfSaidaItemBll.incluir(obj.Itens, cmd, obj.NotaSaidaId);
 
-                    nfSaidaItemBll.excluirTodosItensNf(cmd, obj.NotaSaidaId);
-                    nfSaidaItemBll.incluir(obj.Itens, cmd, obj.NotaSaidaId);
-
-                    transaction.Commit();
+                        transaction.Commit();
+                    }
+                    catch
+                    {
+                        // Rolled back here, while the connection is still open.
+                        transaction?.Rollback();
+                        throw;
+                    }
                 }
             }
             catch (FbException ex)
             {
-                transaction.Rollback();
                 throw new Exception(ex.ToString());
             }
             catch (Exception ex)
             {
-                transaction.Rollback();
                 throw new Exception(ex.Message);
             }
         }

@@ -222,10 +222,9 @@ namespace ZalvoVio.dao
                 if (obj.NotaSaida.produto.ProdutoId > 0)
                     condicao += String.Format(((condicao == "") ? " where p.id = {0}" : " and p.id = {0}"), obj.NotaSaida.produto.ProdutoId);
             }
-            // This check reads obj.NotaSaida outside the null guard above, so a null obj still
-            // fails here. Todos adds no period filter at all; Ano filters on the selected year
-            // only; Mes filters on both the selected year and month.
-            if (obj.NotaSaida.filtroPeriodoPesquisa != enumerators.EnumFiltroPeriodoPesquisa.Todos)
+            // A null obj adds no period filter. Todos adds no period filter at all; Ano filters on
+            // the selected year only; Mes filters on both the selected year and month.
+            if (obj != null && obj.NotaSaida.filtroPeriodoPesquisa != enumerators.EnumFiltroPeriodoPesquisa.Todos)
             {
                 if (obj.NotaSaida.filtroPeriodoPesquisa == enumerators.EnumFiltroPeriodoPesquisa.Ano) 
                 { 
@@ -264,11 +263,9 @@ namespace ZalvoVio.dao
                 notaItem.NotaSaida.DataEmissao = Convert.ToDateTime(dr["dt_emissao"]);
                 notaItem.NotaSaida.NumeroLogCadastro = dr["nr_log_cadastro"].ToString();
                 notaItem.NotaSaida.ForCli.ForCliId = Convert.ToInt32(dr["id_for_cli"]);
-                // All three of these lines write to ForCli.Cnpj, so only insc_estadual is left in
-                // it afterwards.
-                notaItem.NotaSaida.ForCli.Cnpj = dr["razao_social"].ToString();
+                notaItem.NotaSaida.ForCli.RazaoSocial = dr["razao_social"].ToString();
                 notaItem.NotaSaida.ForCli.Cnpj = dr["cnpj"].ToString(); 
-                notaItem.NotaSaida.ForCli.Cnpj = dr["insc_estadual"].ToString(); 
+                notaItem.NotaSaida.ForCli.InscricaoEstadual = dr["insc_estadual"].ToString(); 
                 notaItem.NotaSaidaItemId = Convert.ToInt32(dr["id"]); 
                 notaItem.ValorBaseCalculoSaida = Convert.ToDecimal(dr["vl_base_calculo_saida"]); 
                 notaItem.QuantidadeProduto = Convert.ToDecimal(dr["qtd_produto"]);
