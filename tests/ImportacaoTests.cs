@@ -187,6 +187,9 @@ namespace Tests
             NotaEntrada nota = new NfEntradaBll().Get(new NotaEntrada() { Numero = 123, filtroPeriodoPesquisa = EnumFiltroPeriodoPesquisa.Mes }).Single();
             Assert.Equal("11222333000181", nota.ForCli.Cnpj);
             Assert.Equal(2, Banco.Contagem("select count(*) from nf_entrada_itens where id_nf_entrada = " + nota.NfEntradaId));
+            // The import's log is found by its own month from another period.
+            Banco.SelecionaPeriodo(empresaId, 5, 2024);
+            Assert.NotNull(new LogCadastroBll().existeLog(4, 2024, EnumTipoImportacao.NF_Entrada));
         }
 
         [Fact]
