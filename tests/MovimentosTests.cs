@@ -131,6 +131,39 @@ namespace Tests
         }
 
         /// <summary>
+        /// A supplier, customer or CFOP typed in the search that matches none is named in a message,
+        /// and nothing is searched.
+        /// </summary>
+        [Fact]
+        public void PesquisaComNomeOuCfopSemCadastroAvisa()
+        {
+            using (Tela tela = new Tela())
+            {
+                foreach (ApSelbeMexCat17.view.generico.FrmGenericoMestreDetalhe nf in new ApSelbeMexCat17.view.generico.FrmGenericoMestreDetalhe[] { new FrmNfEntrada(), new FrmNfSaida() })
+                    using (nf)
+                    {
+                        nf.Show();
+                        CheckedListBox filtros = Tela.Controle<CheckedListBox>(nf, "cklbConsulta");
+                        foreach (int filtro in new[] { 2, 4 })
+                        {
+                            filtros.SelectedIndex = filtro;
+                            filtros.SetItemChecked(filtro, true);
+                        }
+                        ComboBox nomes = Tela.Controle<ComboBox>(nf, "cmbFornecedorPesquisa"), cfops = Tela.Controle<ComboBox>(nf, "cmbCfopPesquisa");
+                        Tela.Espera(() => nomes.DataSource != null && cfops.DataSource != null);
+                        nomes.Text = "NINGUEM";
+                        nf.pesquisarMestre();
+                        nomes.Text = "";
+                        cfops.Text = "9999";
+                        nf.pesquisarMestre();
+                        Tela.Espera(() => false, 1);
+                    }
+                Assert.Empty(tela.Erros);
+                Assert.Equal(new[] { "Fornecedor: NINGUEM, não cadastrado!", "CFOP: 9999, não cadastrado!", "Cliente: NINGUEM, não cadastrado!", "CFOP: 9999, não cadastrado!" }, tela.Mensagens);
+            }
+        }
+
+        /// <summary>
         /// An incoming and an outgoing invoice, each entered by hand and deleted on its screen, leave
         /// no open batch in an empty month, so that month's files can still be imported.
         /// </summary>

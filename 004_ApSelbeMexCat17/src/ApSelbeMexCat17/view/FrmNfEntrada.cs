@@ -208,6 +208,10 @@ namespace ApSelbeMexCat17.view
             }
 
             if (!string.IsNullOrEmpty(cmbFornecedorPesquisa.Text)) {
+                if (cmbFornecedorPesquisa.SelectedValue == null) {
+                    Util.msnInformacao("Fornecedor: " + cmbFornecedorPesquisa.Text + ", não cadastrado!");
+                    return;
+                }
                 nfEntrada.ForCli.ForCliId = (int)(cmbFornecedorPesquisa.SelectedValue);
                 pesquisarNaBase = true;
             }
@@ -226,8 +230,11 @@ namespace ApSelbeMexCat17.view
             }
 
             if (!string.IsNullOrEmpty(cmbCfopPesquisa.Text)) {
-                // SelectedItem is cast with as, so a typed text that matches no item gives null
-                // and throws here, outside the try block.
+                // A typed text that matches no item leaves SelectedItem null.
+                if (cmbCfopPesquisa.SelectedItem == null) {
+                    Util.msnInformacao("CFOP: " + cmbCfopPesquisa.Text + ", não cadastrado!");
+                    return;
+                }
                 nfEntrada.cfop.CfopId = (cmbCfopPesquisa.SelectedItem as Cfop).CfopId;
                 pesquisarNaBase = true;
             }

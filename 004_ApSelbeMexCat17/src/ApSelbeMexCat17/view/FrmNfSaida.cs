@@ -296,8 +296,8 @@ namespace ApSelbeMexCat17.view
 
         /// <summary>
         /// Builds the filter from whichever search fields are filled and reloads the grids. The
-        /// search is skipped only when a product code was typed but not found; the grids then keep
-        /// their previous content.
+        /// search is skipped only when a product code, customer or CFOP was typed but not found;
+        /// the grids then keep their previous content.
         /// </summary>
         public override async void pesquisarMestre()
         {
@@ -311,6 +311,11 @@ namespace ApSelbeMexCat17.view
             }
             if (!string.IsNullOrEmpty(cmbFornecedorPesquisa.Text))
             {
+                if (cmbFornecedorPesquisa.SelectedValue == null)
+                {
+                    Util.msnInformacao("Cliente: " + cmbFornecedorPesquisa.Text + ", não cadastrado!");
+                    return;
+                }
                 nfSaida.ForCli.ForCliId = (int)cmbFornecedorPesquisa.SelectedValue;
                 filtra = true;
             }
@@ -330,6 +335,11 @@ namespace ApSelbeMexCat17.view
             }
             if (!string.IsNullOrEmpty(cmbCfopPesquisa.Text))
             {
+                if (cmbCfopPesquisa.SelectedItem == null)
+                {
+                    Util.msnInformacao("CFOP: " + cmbCfopPesquisa.Text + ", não cadastrado!");
+                    return;
+                }
                 nfSaida.cfop.CfopId = (cmbCfopPesquisa.SelectedItem as Cfop).CfopId;
                 filtra = true;
             }

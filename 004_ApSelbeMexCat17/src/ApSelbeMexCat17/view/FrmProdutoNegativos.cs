@@ -170,9 +170,10 @@ namespace ApSelbeMexCat17.view
         }
 
         private void selecionaRegistro() {
-            // SelectionChanged can fire while the grid is being cleared or filled. A row whose
-            // type cell is still empty is skipped, so the last valid selection is kept.
-            if (dgvProdutoNegativos.CurrentRow.Cells[1].Value != null)
+            // SelectionChanged can fire while the grid is being cleared or filled. No current row,
+            // or a row whose type cell is still empty, is skipped, so the last valid selection is
+            // kept.
+            if (dgvProdutoNegativos.CurrentRow != null && dgvProdutoNegativos.CurrentRow.Cells[1].Value != null)
             {
                 EnumTipoNota tipoNota;
                 // If the parse fails, tipoNota is left at the enum's default value.
