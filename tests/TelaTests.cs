@@ -366,6 +366,55 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// A file whose reading stops, and an import that the business layer refuses (a demo past its
+        /// 30 invoices of the year), are shown as errors and the screen goes on.
+        /// </summary>
+        [Fact]
+        public void ImportacaoQueFalhaMostraOErro()
+        {
+            Empresa empresa = Banco.EmpresaLiberada("85296374000159");
+            Banco.SelecionaPeriodo(empresa.EmpresaId, DateTime.Now.Month, DateTime.Now.Year);
+            try
+            {
+                List<NotaEntrada> notas = Enumerable.Range(1, 30).Select(i => new NotaEntrada() { EmpresaId = empresa.EmpresaId, Serie = 1, Numero = i, DataEmissao = DateTime.Now.Date, ForCli = Banco.Diversos("SP"), NumeroLogCadastro = "DEMO" }).ToList();
+                notas.ForEach(x => x.Itens.Add(new NotaEntradaItem() { Produto = Banco.Produto("IMP1"), Cfop = Banco.Cfop(1403, 1), QuantidadeProduto = 1, ValorBaseCalcSt = 1, ValorBaseOpPropria = 1 }));
+                new NfEntradaBll().insertMassa(notas);
+                string forCli = Path.Combine(Path.GetTempPath(), "forcli_curto.txt"), produtos = Path.Combine(Path.GetTempPath(), "produtos_demo.txt");
+                File.WriteAllLines(forCli, new[] { "000101 LINHA CURTA" });
+                File.WriteAllLines(produtos, new[] { "PRODDEMO" + File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "produtos.txt"))[0].Substring(8) });
+                using (Tela tela = new Tela())
+                using (FrmImportacao importacao = new FrmImportacao())
+                {
+                    tela.AoAbrirModal = form =>
+                    {
+                        form.DialogResult = DialogResult.Yes;
+                        return true;
+                    };
+                    importacao.Show();
+                    Tela.Espera(() => false, 0);
+                    foreach (Tuple<EnumTipoImportacao, string> arquivo in new[] { Tuple.Create(EnumTipoImportacao.Cliente_Fornecedor, forCli), Tuple.Create(EnumTipoImportacao.Produto, produtos) })
+                    {
+                        Tela.Controle<ComboBox>(importacao, "cmbTipoImportacao").SelectedItem = arquivo.Item1;
+                        ((OpenFileDialog)typeof(FrmImportacao).GetField("openFileDialog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(importacao)).FileName = arquivo.Item2;
+                        typeof(FrmImportacao).GetMethod("selecionaArquivo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(importacao, null);
+                        Tela.Controle<Button>(importacao, "btnVerificarArquivo").PerformClick();
+                        Tela.Espera(() => Tela.Controle<Button>(importacao, "btnImportar").Enabled || arquivo.Item2 == forCli && tela.Mensagens.Count > 0, 10);
+                    }
+                    Tela.Controle<Button>(importacao, "btnImportar").PerformClick();
+                    Tela.Espera(() => tela.Mensagens.Any(x => x.Contains("DEMO")), 10);
+                    Assert.Empty(tela.Erros);
+                    Assert.Contains(tela.Mensagens, x => x.Contains("Erro Linha: 1"));
+                    Assert.Contains(tela.Mensagens, x => x.Contains("Sistema DEMO"));
+                }
+                Assert.Null(new ProdutoBll().getObjeto("PRODDEMO"));
+            }
+            finally
+            {
+                Banco.Prepara();
+            }
+        }
+
         [Fact]
         public void PesquisaDeProdutosTodosListaCadaAliquota()
         {

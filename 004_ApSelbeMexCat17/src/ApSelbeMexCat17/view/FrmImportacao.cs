@@ -426,8 +426,7 @@ namespace ApSelbeMexCat17.view
                 }
                 catch (Exception ex)
                 {
-
-                    throw new Exception(ex.ToString());
+                    ZalvoVio.entity.Util.msnErro(ex.ToString());
                 }
                 finally
                 {
@@ -961,7 +960,8 @@ namespace ApSelbeMexCat17.view
                     }
                     catch (Exception ex)
                     {
-                        throw new Exception(ex.ToString());
+                        ZalvoVio.entity.Util.msnErro(ex.Message);
+                        return;
                     }
                     finally
                     {
@@ -1009,8 +1009,8 @@ namespace ApSelbeMexCat17.view
                     }
                     catch (Exception ex)
                     {
-                        // Unlike the other imports, a failure here is shown to the user and the
-                        // method returns, so the success message is skipped.
+                        // A failure is shown to the user and the method returns, so the success
+                        // message is skipped.
                         ZalvoVio.entity.Util.msnErro(ex.Message);
                         return;
                     }
@@ -1057,7 +1057,8 @@ namespace ApSelbeMexCat17.view
                     }
                     catch (Exception ex)
                     {
-                        throw new Exception(ex.ToString());
+                        ZalvoVio.entity.Util.msnErro(ex.Message);
+                        return;
                     }
                     finally
                     {
@@ -1108,7 +1109,8 @@ namespace ApSelbeMexCat17.view
                     catch (Exception ex)
                     {
 
-                        throw new Exception(ex.ToString());
+                        ZalvoVio.entity.Util.msnErro(ex.Message);
+                        return;
                     }
                     finally
                     {
@@ -1157,7 +1159,8 @@ namespace ApSelbeMexCat17.view
                     catch (Exception ex)
                     {
 
-                        throw new Exception(ex.ToString());
+                        ZalvoVio.entity.Util.msnErro(ex.Message);
+                        return;
                     }
                     finally
                     {
@@ -1203,7 +1206,8 @@ namespace ApSelbeMexCat17.view
                     }
                     catch (Exception ex)
                     {
-                        throw new Exception(ex.ToString());
+                        ZalvoVio.entity.Util.msnErro(ex.Message);
+                        return;
                     }
                     finally
                     {
