@@ -156,6 +156,15 @@ namespace Tests
             LogCadastroBll logCadastroBll = new LogCadastroBll();
             logCadastroBll.insert(new LogCadastro() { DataImportacao = DateTime.Now.Date, HoraImportacao = "10:00", NomeArquivo = "reducao_z.txt", QuantidadeRegistroTotal = 1, QuantidadeRegistrosCorretos = 1, TipoImportacao = EnumTipoImportacao.ReducaoZ, NumeroLog = lote, EmpresaId = PeriodoSelecionado.EmpresaId, AnoMesReferencia = PeriodoSelecionado.AnoMesReferencia, TipoCadastro = EnumTipoCadastro.Importacao, UsuarioImportacao = { UsuarioId = 1 } });
             LogCadastro log = logCadastroBll.getListObjeto(new LogCadastro() { NumeroLog = lote, TipoImportacao = EnumTipoImportacao.ReducaoZ }).Single();
+            // A product batch whose product is on an invoice can't be deleted, and the period's
+            // closing balance stays.
+            Produto produto = Banco.Produto("EXC1");
+            NotaEntrada nota = new NotaEntrada() { EmpresaId = PeriodoSelecionado.EmpresaId, Serie = 1, Numero = 9301, DataEmissao = DateTime.Now.Date, ForCli = Banco.Diversos("SP") };
+            nota.Itens.Add(new NotaEntradaItem() { Produto = produto, Cfop = Banco.Cfop(1403, 1), QuantidadeProduto = 1, ValorBaseCalcSt = 1, ValorBaseOpPropria = 1 });
+            new NfEntradaBll().Salvar(nota);
+            new SaldoFinalBll().insertMassa(new List<SaldoFinal>() { new SaldoFinal() { EmpresaId = PeriodoSelecionado.EmpresaId, Produto = produto, QuantidadeProduto = 1, DataSaldoFinal = PeriodoSelecionado.UltimoDiaReferencia } });
+            logCadastroBll.insert(new LogCadastro() { DataImportacao = DateTime.Now.Date, HoraImportacao = "10:00", NomeArquivo = "produtos.txt", QuantidadeRegistroTotal = 1, QuantidadeRegistrosCorretos = 1, TipoImportacao = EnumTipoImportacao.Produto, NumeroLog = lote, EmpresaId = PeriodoSelecionado.EmpresaId, AnoMesReferencia = PeriodoSelecionado.AnoMesReferencia, TipoCadastro = EnumTipoCadastro.Importacao, UsuarioImportacao = { UsuarioId = 1 } });
+            LogCadastro logProduto = logCadastroBll.getListObjeto(new LogCadastro() { NumeroLog = lote, TipoImportacao = EnumTipoImportacao.Produto }).Single(x => x.TipoCadastro == EnumTipoCadastro.Importacao);
 
             using (Tela tela = new Tela())
             using (FrmImportacaoExclusao exclusao = new FrmImportacaoExclusao())
@@ -175,6 +184,11 @@ namespace Tests
                 exclusao.Show();
                 Tela.Espera(() => false, 0);
                 exclusao.pesquisar(lote);
+                exclusao.selecionaObjeto(logProduto.LogCadastroId);
+                exclusao.excluir();
+                Tela.Espera(() => false, 1);
+                Assert.Equal(1, Banco.Contagem("select count(*) from saldo_final where id_produto = " + produto.ProdutoId));
+                Assert.Equal(EnumSimNao.Nao, logCadastroBll.getObjeto(logProduto.LogCadastroId).EstaCancelado);
                 exclusao.selecionaObjeto(log.LogCadastroId);
                 exclusao.excluir();
                 Tela.Espera(() => false, 1);

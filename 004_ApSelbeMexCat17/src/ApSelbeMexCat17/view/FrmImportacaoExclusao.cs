@@ -326,14 +326,6 @@ namespace ApSelbeMexCat17.view
                                     // iniciando exclusao dos registros
                                     bool excluir = false;
 
-                                    // Excluíndo SALDO FINAL
-                                    SaldoFinalBll saldoFinalBll = new SaldoFinalBll();
-
-                                    // deletando todos os saldos finais
-                                    saldoFinalBll.excluirTodosRegPorEmpresa(PeriodoSelecionado.Mes.GetHashCode()
-                                        , PeriodoSelecionado.Ano);
-
-
                                     // Each import type has its own deletion routine. A type with
                                     // no branch leaves excluir false, so the log is not marked as
                                     // deleted.
@@ -388,6 +380,12 @@ namespace ApSelbeMexCat17.view
                                     // ATUALIZANDO LogCadastro para EXCLUÍDO
                                     if (excluir)
                                     {
+                                        // Excluíndo SALDO FINAL
+                                        SaldoFinalBll saldoFinalBll = new SaldoFinalBll();
+
+                                        // deletando todos os saldos finais
+                                        saldoFinalBll.excluirTodosRegPorEmpresa(PeriodoSelecionado.Mes.GetHashCode()
+                                            , PeriodoSelecionado.Ano);
                                         LogCadastroBll logCadastroBll = new LogCadastroBll();
                                         logCadastroSelecionado.DataExclusao = DateTime.Now.Date;
                                         //Datahora exclusão
