@@ -329,6 +329,19 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Chooses the file of the type on the import screen, as its file dialog does, and presses
+        /// Verificar.
+        /// </summary>
+        static void verificaArquivo(FrmImportacao importacao, EnumTipoImportacao tipo, string caminho)
+        {
+            Tela.Controle<ComboBox>(importacao, "cmbTipoImportacao").SelectedItem = tipo;
+            OpenFileDialog dialogo = (OpenFileDialog)typeof(FrmImportacao).GetField("openFileDialog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(importacao);
+            dialogo.FileName = caminho;
+            typeof(FrmImportacao).GetMethod("selecionaArquivo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(importacao, null);
+            Tela.Controle<Button>(importacao, "btnVerificarArquivo").PerformClick();
+        }
+
         [Fact]
         public void ExportacoesDaImportacaoLevamAsLinhasIncorretas()
         {
@@ -345,11 +358,7 @@ namespace Tests
                 {
                     string caminho = Path.Combine(Path.GetTempPath(), tipo + "_exportacao.txt");
                     File.WriteAllLines(caminho, new[] { linha });
-                    Tela.Controle<ComboBox>(importacao, "cmbTipoImportacao").SelectedItem = tipo;
-                    OpenFileDialog dialogo = (OpenFileDialog)typeof(FrmImportacao).GetField("openFileDialog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(importacao);
-                    dialogo.FileName = caminho;
-                    typeof(FrmImportacao).GetMethod("selecionaArquivo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(importacao, null);
-                    Tela.Controle<Button>(importacao, "btnVerificarArquivo").PerformClick();
+                    verificaArquivo(importacao, tipo, caminho);
                     Tela.Espera(() => incorretos.Rows.Count > 0 && Tela.Controle<Button>(importacao, "btnExcel").Enabled);
                     return caminho;
                 };
@@ -391,8 +400,10 @@ namespace Tests
             Banco.SelecionaPeriodo(empresa.EmpresaId, DateTime.Now.Month, DateTime.Now.Year);
             try
             {
+                Produto produto = Banco.Produto("IMP1");
+                Cfop cfop = Banco.Cfop(1403, 1);
                 List<NotaEntrada> notas = Enumerable.Range(1, 30).Select(i => new NotaEntrada() { EmpresaId = empresa.EmpresaId, Serie = 1, Numero = i, DataEmissao = DateTime.Now.Date, ForCli = Banco.Diversos("SP"), NumeroLogCadastro = "DEMO" }).ToList();
-                notas.ForEach(x => x.Itens.Add(new NotaEntradaItem() { Produto = Banco.Produto("IMP1"), Cfop = Banco.Cfop(1403, 1), QuantidadeProduto = 1, ValorBaseCalcSt = 1, ValorBaseOpPropria = 1 }));
+                notas.ForEach(x => x.Itens.Add(new NotaEntradaItem() { Produto = produto, Cfop = cfop, QuantidadeProduto = 1, ValorBaseCalcSt = 1, ValorBaseOpPropria = 1 }));
                 new NfEntradaBll().insertMassa(notas);
                 string forCli = Path.Combine(Path.GetTempPath(), "forcli_curto.txt"), produtos = Path.Combine(Path.GetTempPath(), "produtos_demo.txt");
                 File.WriteAllLines(forCli, new[] { "000101 LINHA CURTA" });
@@ -409,10 +420,7 @@ namespace Tests
                     Tela.Espera(() => false, 0);
                     foreach (Tuple<EnumTipoImportacao, string> arquivo in new[] { Tuple.Create(EnumTipoImportacao.Cliente_Fornecedor, forCli), Tuple.Create(EnumTipoImportacao.Produto, produtos) })
                     {
-                        Tela.Controle<ComboBox>(importacao, "cmbTipoImportacao").SelectedItem = arquivo.Item1;
-                        ((OpenFileDialog)typeof(FrmImportacao).GetField("openFileDialog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(importacao)).FileName = arquivo.Item2;
-                        typeof(FrmImportacao).GetMethod("selecionaArquivo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(importacao, null);
-                        Tela.Controle<Button>(importacao, "btnVerificarArquivo").PerformClick();
+                        verificaArquivo(importacao, arquivo.Item1, arquivo.Item2);
                         Tela.Espera(() => Tela.Controle<Button>(importacao, "btnImportar").Enabled || arquivo.Item2 == forCli && tela.Mensagens.Count > 0, 10);
                     }
                     Tela.Controle<Button>(importacao, "btnImportar").PerformClick();
