@@ -192,6 +192,28 @@ namespace Tests
             Assert.NotNull(new LogCadastroBll().existeLog(4, 2024, EnumTipoImportacao.NF_Entrada));
         }
 
+        /// <summary>
+        /// Another client saves invoices while a bulk import of invoices runs, in a year of its own:
+        /// neither takes the other's ids.
+        /// </summary>
+        [Fact]
+        public void NotasImportadasEnquantoOutroClienteIncluiNotas()
+        {
+            Banco.SelecionaPeriodo(empresaId, 1, 2019);
+            ForCli fornecedor = Banco.Diversos("SP");
+            List<NotaEntrada> notas = Enumerable.Range(1, 2000).Select(i => new NotaEntrada() { EmpresaId = empresaId, ForCli = fornecedor, Numero = i, DataEmissao = new DateTime(2019, 1, 10) }).ToList();
+            System.Threading.Tasks.Task importacao = System.Threading.Tasks.Task.Run(() => new NfEntradaBll().insertMassa(notas));
+            int outroCliente = 0;
+            while (!importacao.IsCompleted)
+            {
+                using (var db = new ZalvoVio.dao.Cat17Context())
+                    db.ExecutarComando(string.Format("insert into nf_entrada (id_empresa, id_for_cli, nr_nota, dt_emissao) values ({0}, {1}, {2}, '10.01.2019')", empresaId, fornecedor.ForCliId, 90000 + ++outroCliente));
+                System.Threading.Thread.Sleep(20);
+            }
+            importacao.Wait();
+            Assert.Equal(2000 + outroCliente, Banco.Contagem("select count(*) from nf_entrada where extract(year from dt_emissao) = 2019 and id_empresa = " + empresaId));
+        }
+
         [Fact]
         public void NotasDeSaidaECuponsImportados()
         {

@@ -165,7 +165,8 @@ namespace Tests
 
         /// <summary>
         /// An incoming and an outgoing invoice, each entered by hand and deleted on its screen, leave
-        /// no open batch in an empty month, so that month's files can still be imported.
+        /// no open batch in an empty month, so that month's files can still be imported; the empty
+        /// search after it leaves no invoice selected to edit or delete.
         /// </summary>
         [Fact]
         public void NotaManualExcluidaNaoBloqueiaAImportacaoDoMes()
@@ -194,6 +195,8 @@ namespace Tests
                         nf.selecionarMestre();
                         nf.excluirMestre();
                         Tela.Espera(() => false, 1);
+                        nf.excluirMestre();
+                        nf.alterarMestre();
                     }
                     using (FrmNfSaida nf = new FrmNfSaida())
                     {
@@ -218,8 +221,10 @@ namespace Tests
                         nf.selecionarMestre();
                         nf.excluirMestre();
                         Tela.Espera(() => false, 1);
+                        nf.excluirMestre();
+                        nf.alterarMestre();
                     }
-                    Assert.True(tela.Mensagens.Count == 2 && tela.Erros.Count == 0, string.Join(" | ", tela.Mensagens.Concat(tela.Erros.Select(x => x.ToString()))));
+                    Assert.True(tela.Mensagens.Count == 6 && tela.Erros.Count == 0, string.Join(" | ", tela.Mensagens.Concat(tela.Erros.Select(x => x.ToString()))));
                 }
                 Assert.Equal(0, Banco.Contagem("select count(*) from nf_entrada where nr_nota = 92001") + Banco.Contagem("select count(*) from nf_saida where nr_nota = 92002"));
                 Assert.Null(new ZalvoVioImportacao.arquivo.ArquivoImportacaoNfEntrada().existeLog(EnumTipoImportacao.NF_Entrada));

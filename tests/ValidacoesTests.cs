@@ -43,5 +43,13 @@ namespace Tests
         {
             Assert.Equal(valido, Validacoes.validaCep(cep));
         }
+
+        [Theory]
+        [InlineData("123456", "1200001234568")]
+        [InlineData("1", "1200000000010")]
+        public void CodigoBarrasEan13(string codigo, string codigoBarras)
+        {
+            Assert.Equal(codigoBarras, Util.geraCodigoBarrasEan13(codigo));
+        }
     }
 }

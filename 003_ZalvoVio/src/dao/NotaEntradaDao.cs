@@ -61,8 +61,8 @@ namespace ZalvoVio.dao
         // Inserir os itens da nota e os produtos e para cada produto insere os arquivos dependentes
         public void InsertMassa(List<NotaEntrada> lstObj)
         {
-            // Obtem o novo ID no gerador de id do banco
-            long idObj = ObterNovoNfId() - 1;  // - 1 Por que o é a partir do último select
+            // Reserva no gerador de id do banco um id para cada nota
+            long idObj = ObterNovoNfId(lstObj.Count) - lstObj.Count;  // - Count Por que o gerador retorna o último id reservado
             string sqlInsert = string.Empty;
             string sqlInsertItem = string.Empty;
 
@@ -117,8 +117,6 @@ namespace ZalvoVio.dao
             {
                 _db?.Dispose();
             }
-            // Atualiza o gerador de id do banco
-            AtualizaGenerator(idObj);
         }
 
         // Atualiza por inteiro para conseguir atualizar mais rapido os dados
@@ -382,15 +380,17 @@ namespace ZalvoVio.dao
             return lstObjs;
         }
 
-        // Obtem o novo Id da nota
-        public long ObterNovoNfId()
+        // Reserva a quantidade de Ids de nota e obtem o último deles
+        public long ObterNovoNfId(int quantidade)
         {
-            string sqlString = "SELECT GEN_ID(GEN_NF_ENTRADA_ID, 1) as ID FROM RDB$DATABASE";
+            FbCommand cmd = new FbCommand("SELECT GEN_ID(GEN_NF_ENTRADA_ID, CAST(@quantidade AS INTEGER)) as ID FROM RDB$DATABASE");
+            cmd.Parameters.AddWithValue("@quantidade", quantidade);
 
             try
             {
                 _db = new Cat17Context();
-                var fbDataReader = _db.ExecutarComandoComRetorno(sqlString);
+                cmd.Connection = _db.ObterConexao();
+                var fbDataReader = cmd.ExecuteReader();
                 // Retorna o numero
                 if (fbDataReader.Read())
                     return int.Parse(fbDataReader["id"].ToString());
@@ -403,19 +403,6 @@ namespace ZalvoVio.dao
             }
         }
 
-        private void AtualizaGenerator(long id)
-        {
-            string sqlString = string.Format("SET GENERATOR GEN_NF_ENTRADA_ID TO {0}; ", id);
-            try
-            {
-                _db = new Cat17Context();
-                _db.ExecutarComando(sqlString);
-            }
-            finally
-            {
-                _db?.Dispose();
-            }
-        }
         public void Dispose()
         {
             _db.Dispose();

@@ -71,7 +71,7 @@ namespace ZalvoVio.dao
         {
             long notaSaidaId = 0;
 
-            notaSaidaId = ObterNovoNfId() - 1;
+            notaSaidaId = ObterNovoNfId(lstObj.Count) - lstObj.Count;
 
             using (_db = new Cat17Context())
             {
@@ -117,8 +117,6 @@ namespace ZalvoVio.dao
                     throw;
                 }
             }
-
-            AtualizaGenerator(notaSaidaId);
         }
 
         /// <summary>
@@ -420,17 +418,19 @@ namespace ZalvoVio.dao
         }
 
         /// <summary>
-        /// Obtem o generator de nota fiscal de saida, para poder deixar
-        /// a inserção das notas em apenas uma trasacao.
+        /// Reserva no generator de nota fiscal de saida a quantidade de ids pedida e
+        /// retorna o último, para poder deixar a inserção das notas em apenas uma trasacao.
         /// </summary>
         /// <returns></returns>
-        public long ObterNovoNfId()
+        public long ObterNovoNfId(int quantidade)
         {
-            string sql = "SELECT GEN_ID(GEN_NF_SAIDA_ID, 1) as ID FROM RDB$DATABASE";
+            var cmd = new FbCommand("SELECT GEN_ID(GEN_NF_SAIDA_ID, CAST(@quantidade AS INTEGER)) as ID FROM RDB$DATABASE");
+            cmd.Parameters.AddWithValue("@quantidade", quantidade);
 
             using (_db = new Cat17Context())
             {
-                var dr = _db.ExecutarComandoComRetorno(sql);
+                cmd.Connection = _db.ObterConexao();
+                var dr = cmd.ExecuteReader();
 
                 if (dr.Read())
                 {
@@ -439,21 +439,6 @@ namespace ZalvoVio.dao
             }
 
             return -1;
-        }
-
-        /// <summary>
-        /// Atualiza o generator que é utilizado para a maniuplação das notas
-        /// fiscais de saída
-        /// </summary>
-        /// <param name="id"></param>
-        private void AtualizaGenerator(long id)
-        {
-            String sql = string.Format("SET GENERATOR GEN_NF_SAIDA_ID TO {0}; ", id);
-
-            using (_db = new Cat17Context())
-            {
-                _db.ExecutarComando(sql);
-            }
         }
 
         #region Disposes

@@ -39,13 +39,13 @@ namespace ZalvoVio.dao
 
         public void InsertMassa(List<SaldoInicial> lstObj)
         {
-            // The ids go on from the generator's current value, which is set to the last one below.
+            // One id per balance is reserved from the generator, which returns the last of them.
             int idObj;
             using (Cat17Context db = new Cat17Context())
-            using (FbDataReader dr = db.ExecutarComandoComRetorno("SELECT GEN_ID(GEN_SALDO_INICIAL_ID, 0) FROM RDB$DATABASE"))
+            using (FbCommand gen = new FbCommand("SELECT GEN_ID(GEN_SALDO_INICIAL_ID, CAST(@quantidade AS INTEGER)) FROM RDB$DATABASE", db.ObterConexao()))
             {
-                dr.Read();
-                idObj = Convert.ToInt32(dr[0]);
+                gen.Parameters.AddWithValue("@quantidade", lstObj.Count);
+                idObj = Convert.ToInt32(gen.ExecuteScalar()) - lstObj.Count;
             }
             string sqlInsert = "insert into saldo_inicial (id, dt_saldo, qtd_produto, vl_Base_icms, vl_base_op_propria, nr_log_cadastro, id_empresa, id_produto ) values (@id, @dt_saldo, @qtd_produto, @vl_Base_icms, @vl_base_op_propria, @nr_log_cadastro, @id_empresa, @id_produto)";
             FbCommand cmd = new FbCommand();
@@ -81,7 +81,6 @@ namespace ZalvoVio.dao
             {
                 _db.Dispose();
             }
-            AtualizaGenerator(idObj);
         }
 
         public override void Insert(SaldoInicial obj)
@@ -240,20 +239,6 @@ namespace ZalvoVio.dao
                 retorno.Add(obj);
             }
             return retorno;
-        }
-        private void AtualizaGenerator(long id)
-        {
-            string sqlInsert = string.Format("SET GENERATOR GEN_SALDO_INICIAL_ID TO {0}; ", id);
-            
-            _db = new Cat17Context();
-            try
-            {
-                _db.ExecutarComando(sqlInsert);
-            }
-            finally
-            {
-                _db.Dispose();
-            }
         }
         public void Dispose()
         {

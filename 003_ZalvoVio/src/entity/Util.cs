@@ -890,17 +890,18 @@ namespace ZalvoVio.entity
 
             ean13.CountryCode = "12";
 
-            //manufacturercode com 13 digitos
-            string _manufactcode = "0000000000000";
+            //manufacturercode com 10 digitos: 2 do pais, 10 e o digito verificador somam os 13
+            string _manufactcode = "0000000000";
 
             //Gera novo manufacturercode de acordo com o tamanho do codigonumeral, ou seja, se codigonumeral tiver 6 digitos, retira os 6 digitos de manufacturercode
-            ean13.ManufacturerCode = _manufactcode.Substring(0, 13 - codigoNumeral.Length);
+            ean13.ManufacturerCode = _manufactcode.Substring(0, 10 - codigoNumeral.Length);
 
             ean13.ProductCode = codigoNumeral;
 
-            if (int.Parse(ean13.ChecksumDigit) > 0)
+            // 0 também é um digito verificador valido
+            if (int.Parse(ean13.ChecksumDigit) >= 0)
             {
-                codigoBarras = ean13.CountryCode + ean13.ManufacturerCode + ean13.ProductCode;
+                codigoBarras = ean13.CountryCode + ean13.ManufacturerCode + ean13.ProductCode + ean13.ChecksumDigit;
             }
             else
             {

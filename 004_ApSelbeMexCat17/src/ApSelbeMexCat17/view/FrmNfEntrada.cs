@@ -252,6 +252,7 @@ namespace ApSelbeMexCat17.view
                     // The grids are cleared only after the item query returns, so a failed query
                     // leaves the previous results on screen.
                     dgvMestre.Rows.Clear();
+                    nfEntradaSelecionada.NfEntradaId = 0;
                     dgvDetalhesPesquisa.Rows.Clear();
                     dgvDetalhesCadastro.Rows.Clear();
                     List<NotaEntrada> nfEntradaLocalizadas = await Task.Run(() => nfEntradaBll.Get(nfEntrada));
@@ -542,7 +543,8 @@ namespace ApSelbeMexCat17.view
         }//fim excluiGridDetalhes
 
         public void selecionaDetalhesPesquisa() {
-            if (dgvMestre.CurrentRow.Cells[0].Value != null) {
+            // Clearing the grid raises SelectionChanged with no current row.
+            if (dgvMestre.CurrentRow != null && dgvMestre.CurrentRow.Cells[0].Value != null) {
                 preencherGridDetalhesPesquisa(int.Parse(dgvMestre.CurrentRow.Cells[0].Value.ToString()));
                 dgvMestre.Focus();
             }

@@ -354,6 +354,7 @@ namespace ApSelbeMexCat17.view
                     // raise SelectionChanged, and that handler filters this list by note id.
                     lstDetalhes = await Task.Run(() => { return nfSaidaItensBll.getListObjeto(nfSaidaItens); });
                     dgvMestre.Rows.Clear();
+                    nfSaidaSelecionada.NotaSaidaId = 0;
                     dgvDetalhesPesquisa.Rows.Clear();
                     dgvDetalhesCadastro.Rows.Clear();
                     dgvMestre.AllowUserToAddRows = true;
@@ -751,7 +752,8 @@ namespace ApSelbeMexCat17.view
 
         public void selecionaDetalhesPesquisa()
         {
-            if (dgvMestre.CurrentRow.Cells[0].Value != null)
+            // Clearing the grid raises SelectionChanged with no current row.
+            if (dgvMestre.CurrentRow != null && dgvMestre.CurrentRow.Cells[0].Value != null)
             {
                 preencherGridDetalhesPesquisa(int.Parse(dgvMestre.CurrentRow.Cells[0].Value.ToString()));
                 dgvMestre.Focus();
