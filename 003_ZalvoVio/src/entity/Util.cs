@@ -890,7 +890,7 @@ namespace ZalvoVio.entity
 
             ean13.CountryCode = "12";
 
-            //manufacturercode com 10 digitos: 2 do pais, 10 e o digito verificador somam os 13
+            //manufacturercode e productcode somam 10 digitos: com os 2 do pais e o digito verificador, os 13 do EAN-13
             string _manufactcode = "0000000000";
 
             //Gera novo manufacturercode de acordo com o tamanho do codigonumeral, ou seja, se codigonumeral tiver 6 digitos, retira os 6 digitos de manufacturercode
@@ -898,15 +898,8 @@ namespace ZalvoVio.entity
 
             ean13.ProductCode = codigoNumeral;
 
-            // 0 também é um digito verificador valido
-            if (int.Parse(ean13.ChecksumDigit) >= 0)
-            {
-                codigoBarras = ean13.CountryCode + ean13.ManufacturerCode + ean13.ProductCode + ean13.ChecksumDigit;
-            }
-            else
-            {
-                codigoBarras = string.Empty;
-            }
+            // Todo digito verificador, 0 também, é valido
+            codigoBarras = ean13.CountryCode + ean13.ManufacturerCode + ean13.ProductCode + ean13.ChecksumDigit;
 
             return codigoBarras;
         }
